@@ -1,0 +1,6 @@
+namespace Gartetix.GartetixX.AdminTools
+{
+    public partial class AdminControls_ApplicationSettings : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}
