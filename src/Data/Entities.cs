@@ -22,6 +22,9 @@ namespace Gartetix.GartetixX.Data
 		public virtual DbSet<Setting> Settings { get; set; }
 		public virtual DbSet<User> Users { get; set; }
 		public virtual DbSet<WorkLog> WorkLogs { get; set; }
+		public virtual DbSet<Project> Projects { get; set; }
+		public virtual DbSet<Folder> Folders { get; set; }
+		public virtual DbSet<ReportCollection> ReportCollections { get; set; }
 
 		/// <summary>Commits and disposes the transaction; the context stays usable.</summary>
 		public void CommitAndDispose(DbContextTransaction aTransaction)

@@ -9,7 +9,7 @@ namespace Gartetix.GartetixX.Data
 	}
 
 	/// <summary>One (SettingCategory, SettingGroup, SettingName, Value) row of the Settings table.</summary>
-	public class Setting
+	public partial class Setting
 	{
 		public int SettingID { get; set; }
 		public string SettingCategory { get; set; }
