@@ -37,6 +37,7 @@ namespace Gartetix.GartetixX.AdminTools
 			Controls.Add(_ribbonControl);
 			Controls.Add(_ribbonStatusBar);
 			SetDatabaseIcon(DatabaseAvailability.Online);
+			AddPage("PresenceMonitor", () => new AdminControls_PresenceMonitor(true, SetDatabaseIcon));
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
