@@ -573,7 +573,7 @@ namespace Gartetix.GartetixX.AdminTools
                     lUser.OfflineModeAvailable = aUser.OfflineModeAvailable;
                     Status_UserSaving lResult = default;
 
-                    if (!XControllerSave.SaveUser(RightsManager.UserEnvironment, aUser.UserID, lUser, lContext, ref lResult))
+                    if (!XControllerSave.SaveUser(RightsManager.UserEnvironment, aUser.UserID, lUser, lContext, out lResult))
                     {
                         lSaved = false;
                         MessageDialog.Show(ProLocalization.resManError.GetString("Error_CouldNotSaveSetting"), ProLocalization.resMan.GetString("MobileMode"), MessageBoxButtons.OK, MessageDialogIcon.Error);

@@ -38,6 +38,7 @@ namespace Gartetix.GartetixX.AdminTools
 			Controls.Add(_ribbonStatusBar);
 			SetDatabaseIcon(DatabaseAvailability.Online);
 			AddPage("PresenceMonitor", () => new AdminControls_PresenceMonitor(true, SetDatabaseIcon));
+			AddPage("LaptopAndMobile", () => new AdminControls_LaptopLocks(true, SetDatabaseIcon));
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;

@@ -64,7 +64,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 	/// <summary>
 	/// Cards stacked top to bottom, one per row. A card's header shows its caption (CustomDrawCardCaption
 	/// may set it) and a button that collapses / expands the card; its body shows each column that has a
-	/// LayoutViewField. Check and button fields click through ClickCell, editable fields edit through EditCell.
+	/// LayoutViewField. Check fields and button fields without a text box (HideTextEditor) click through ClickCell, editable fields edit through EditCell.
 	/// </summary>
 	public class LayoutView : ColumnView
 	{
@@ -199,7 +199,8 @@ namespace DevExpress.XtraGrid.Views.Layout
 			{
 				int lTextWidth = aField.TextSize.Width > 0 ? aField.TextSize.Width : 100;
 				var lCaption = new Label { Text = aColumn.Caption, AutoSize = false };
-				if (aField.TextLocation == Locations.Top)
+				// text on top only where the field has room for it and its editor
+				if (aField.TextLocation == Locations.Top && lBounds.Height >= 36)
 				{
 					lCaption.Bounds = new Rectangle(lBounds.X, lBounds.Y, lBounds.Width, 16);
 					lBounds = new Rectangle(lBounds.X, lBounds.Y + 16, lBounds.Width, Math.Max(lBounds.Height - 16, 20));
@@ -222,7 +223,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 				lCheck.Click += (aSender, aArgs) => Defer(() => ClickCell(aRowHandle, aColumn));
 				lEditor = lCheck;
 			}
-			else if (aColumn.ColumnEdit is RepositoryItemButtonEdit)
+			else if (aColumn.ColumnEdit is RepositoryItemButtonEdit lButtonEdit && lButtonEdit.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor)
 			{
 				var lButton = new Button { Text = aColumn.Caption };
 				lButton.Click += (aSender, aArgs) => Defer(() => ClickCell(aRowHandle, aColumn));
@@ -231,6 +232,10 @@ namespace DevExpress.XtraGrid.Views.Layout
 			else if (lValue is Image lImage)
 			{
 				lEditor = new PictureBox { Image = lImage, SizeMode = PictureBoxSizeMode.Zoom };
+			}
+			else if (lValue is DevExpress.Utils.Svg.SvgImage lSvgImage)
+			{
+				lEditor = new PictureBox { Image = lSvgImage.Render(lBounds.Size), SizeMode = PictureBoxSizeMode.Zoom };
 			}
 			else if (lEditable && lBaseType != null && lBaseType.IsEnum)
 			{
