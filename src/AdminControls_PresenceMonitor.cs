@@ -112,7 +112,8 @@ namespace Gartetix.GartetixX.AdminTools
 							break;
 					}
 				}
-				if(barCheckItemHideOfflineUsers.Checked)
+				// Offline users are shown only when the check is off: their log dates are loaded then.
+				if(!barCheckItemHideOfflineUsers.Checked)
 				{
 					foreach(Gartetix.GartetixX.Data.User lUser in _allUsers.Where(s => s.UserID > 0 && !lUserIdsWithLoadedLogs.Contains(s.UserID)))
 					{

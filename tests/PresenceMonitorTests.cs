@@ -27,6 +27,7 @@ namespace Gartetix.Tests
 				var lAnna = lContext.Users.Single(s => s.UserName == "anna");
 				lContext.LicenceLogs.Add(new LicenceLog { UserID = lAnna.UserID, StartDateTime = new DateTime(2024, 3, 1, 8, 0, 0), EndDateTime = new DateTime(2024, 3, 1, 17, 0, 0) });
 				lContext.LicenceLogs.Add(new LicenceLog { UserID = lAnna.UserID, StartDateTime = new DateTime(2024, 3, 2, 8, 30, 0) });
+				lContext.LicenceLogs.Add(new LicenceLog { UserID = lContext.Users.Single(s => s.UserName == "carl").UserID, StartDateTime = new DateTime(2024, 2, 1, 9, 0, 0), EndDateTime = new DateTime(2024, 2, 1, 12, 0, 0) });
 				lContext.SaveChanges();
 			}
 			Assert.True(aDatabase.MainForm.ShowPage(Pages.IndexOf(aDatabase.MainForm, "PresenceMonitor")));
@@ -60,7 +61,10 @@ namespace Gartetix.Tests
 			{
 				var lPage = Open(lDatabase);
 				Pages.Field<BarCheckItem>(lPage, "barCheckItemHideOfflineUsers").PerformClick();
-				Assert.Equal(new[] { "anna", "bert", "carl" }, UserNames(Pages.Field<LayoutView>(lPage, "layoutViewPresenceMonitor")));
+				var lView = Pages.Field<LayoutView>(lPage, "layoutViewPresenceMonitor");
+				Assert.Equal(new[] { "anna", "bert", "carl" }, UserNames(lView));
+				// The offline user's last check-in is shown with its card.
+				Assert.Equal(new DateTime(2024, 2, 1, 9, 0, 0), lView.GetRowCellValue(2, Pages.Field<GridColumn>(lPage, "layoutViewColumnLastCheckIn")));
 			}
 		}
 
