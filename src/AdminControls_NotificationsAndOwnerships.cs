@@ -186,6 +186,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             if (aUser != null)
             {
+                aUser = _availableUser.FirstOrDefault(s => s?.UserID == aUser.UserID) ?? aUser;
                 // Set before any grid change so the checkbox, filter and user-lookup handlers
                 // ignore the edits made here and don't write ownership changes back to the
                 // database.

@@ -37,6 +37,7 @@ namespace Gartetix.GartetixX.AdminTools
 			Controls.Add(_ribbonControl);
 			Controls.Add(_ribbonStatusBar);
 			SetDatabaseIcon(DatabaseAvailability.Online);
+			AddPage("NotificationsAndOwnership", () => new AdminControls_NotificationsAndOwnerships(SetDatabaseIcon));
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
