@@ -39,6 +39,7 @@ namespace Gartetix.GartetixX.AdminTools
 			SetDatabaseIcon(DatabaseAvailability.Online);
 			AddPage("PresenceMonitor", () => new AdminControls_PresenceMonitor(true, SetDatabaseIcon));
 			AddPage("LaptopAndMobile", () => new AdminControls_LaptopLocks(true, SetDatabaseIcon));
+			AddPage("NotificationsAndOwnership", () => new AdminControls_NotificationsAndOwnerships(SetDatabaseIcon));
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;

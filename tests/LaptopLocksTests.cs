@@ -20,7 +20,7 @@ namespace Gartetix.Tests
 
 		/// <summary>
 		/// Starts the program as aUserName on two check-outs: anna's locks project P1, its folder F1 and folder F2 of P2;
-		/// bert's locks collection R1. Admin holds DoLocking.
+		/// bert's locks collection R1. Admin holds DoLocking through the group Admins.
 		/// </summary>
 		private static AdminControls_LaptopLocks Open(TestDatabase aDatabase, string aUserName = "Admin")
 		{
@@ -43,7 +43,12 @@ namespace Gartetix.Tests
 				lContext.FolderLocks.Add(new FolderLock { Guid = _annasCheckOut, LockID = lF2.FolderID, UserID = lAnna.UserID, LockDate = _lockDate, PCName = "NB-ANNA" });
 				lContext.ReportCollectionLocks.Add(new ReportCollectionLock { Guid = Guid.NewGuid(), LockID = lR1.ReportCollectionID, UserID = lBert.UserID, LockDate = _lockDate, PCName = "NB-BERT" });
 				lContext.LicenceUsages.Add(new LicenceUsage { GartetixUserName = "anna", InternalLicenceType = InternalLicenceType.MobileCheckout, IsCurrentlyInLaptopMode = true });
-				lContext.UserCentralRights.Add(new UserCentralRight { UserID = lContext.Users.Single(s => s.UserName == "Admin").UserID, CentralRight = CentralRight.DoLocking });
+				// The right is granted to a group Admin is in.
+				var lAdmins = new User { UserName = "Admins", IsGroup = true, IsActive = true };
+				lAdmins.UsersInThisGroup.Add(lContext.Users.Single(s => s.UserName == "Admin"));
+				lContext.Users.Add(lAdmins);
+				lContext.SaveChanges();
+				lContext.UserCentralRights.Add(new UserCentralRight { UserID = lAdmins.UserID, CentralRight = CentralRight.DoLocking });
 				lContext.SaveChanges();
 				RightsManager.Login(lContext, aUserName);
 			}

@@ -6,7 +6,7 @@ namespace Gartetix.GartetixX.Data
 		DoLocking
 	}
 
-	/// <summary>A central right granted to a user.</summary>
+	/// <summary>A central right granted to a user or a group.</summary>
 	public class UserCentralRight
 	{
 		public int UserCentralRightID { get; set; }

@@ -56,7 +56,10 @@ namespace Gartetix.GartetixX.Data
 		private static void ReadCentralRights(CurrentUserEnvironment aEnvironment, Entities aContext)
 		{
 			var lUserId = aEnvironment.CurrentUser.UserID;
-			_centralRights = new HashSet<CentralRight>(aContext.UserCentralRights.Where(s => s.UserID == lUserId).Select(s => s.CentralRight));
+			// Granted to the user or to a group the user is in.
+			var lHolderIds = aContext.Users.Where(s => s.UserID == lUserId).SelectMany(s => s.GroupsOfUser).Select(s => s.UserID).ToList();
+			lHolderIds.Add(lUserId);
+			_centralRights = new HashSet<CentralRight>(aContext.UserCentralRights.Where(s => lHolderIds.Contains(s.UserID)).Select(s => s.CentralRight));
 			_rightsEnvironment = aEnvironment;
 		}
 	}

@@ -63,6 +63,8 @@ namespace Gartetix.GartetixX.Data
 				}
 				if (aChanges.OfflineModeAvailableSet)
 					lUser.OfflineModeAvailable = aChanges.OfflineModeAvailable;
+				if (aChanges.NotificationSystemSetting.HasValue)
+					lUser.NotificationSystemSetting = aChanges.NotificationSystemSetting.Value;
 				aContext.SaveChanges();
 				aStatus = Status_UserSaving.Success;
 				return true;
