@@ -37,10 +37,21 @@ namespace Gartetix.GartetixX.AdminTools
 			Controls.Add(_ribbonControl);
 			Controls.Add(_ribbonStatusBar);
 			SetDatabaseIcon(DatabaseAvailability.Online);
+			if (aDatabaseInitiationMode)
+			{
+				// First-time setup: no database yet, only its page.
+				AddPage("DatabaseManagement", () => new AdminControls_DatabaseManagement(SetDatabaseIcon, true));
+			}
+			else
+			{
+				AddPage("DatabaseManagement", () => new AdminControls_DatabaseManagement(SetDatabaseIcon, false));
+			}
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
 			_listBoxPages.SelectedIndexChanged += (s, e) => ShowPage(_listBoxPages.SelectedIndex);
+			if (aDatabaseInitiationMode)
+				ShowPage(0);
 		}
 
 		/// <summary>The page shown now.</summary>

@@ -38,11 +38,11 @@ namespace Gartetix.GartetixX.Data
 					Coop.Coop.Instance.GartetixXDatabaseType = Coop.Coop.GartetixDatabases.MsSqlServer;
 					return new System.Data.SqlClient.SqlConnection(DataStore.ReadMsSqlConnectionString());
 				case ServerType.SqlCompactEdition:
+				default:
+					// No type yet (first-time setup): the SQL CE file where the ini points, opened only when used.
 					Coop.Coop.Instance.GartetixXDatabaseType = Coop.Coop.GartetixDatabases.SqlCE4;
 					var lFolder = IniTools.INIRead("Pfad", "ProjektspfadDefault", "", IniTools.IniFilePath);
 					return new System.Data.SqlServerCe.SqlCeConnection($"Data Source={Path.Combine(lFolder, SdfFileName)};Password={DataStore.GartetixXDatabasePasswordForSdf}");
-				default:
-					throw new InvalidDataException($"No database type set in {IniTools.IniFilePath}");
 			}
 		}
 	}
