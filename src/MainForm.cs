@@ -44,6 +44,7 @@ namespace Gartetix.GartetixX.AdminTools
 			}
 			else
 			{
+				AddPage("AppSettings", () => new AdminControls_ApplicationSettings(SetDatabaseIcon));
 				AddPage("DatabaseManagement", () => new AdminControls_DatabaseManagement(SetDatabaseIcon, false));
 			}
 

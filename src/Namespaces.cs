@@ -5,6 +5,8 @@ namespace Gartetix.Extensions { }
 namespace Gartetix.FormsResources { }
 namespace Gartetix.GartetixX.Caches { }
 namespace Gartetix.GartetixX.Configuration { }
+namespace Gartetix.GartetixX.Configuration.CaseNoticeCard { }
+namespace Gartetix.GartetixX.Configuration.PrimarySearcheGroup { }
 namespace Gartetix.GartetixX.Configuration.Templates { }
 namespace Gartetix.GartetixX.Constants { }
 namespace Gartetix.GartetixX.Controls { }

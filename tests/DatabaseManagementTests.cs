@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +9,7 @@ using DevExpress.XtraEditors;
 using Gartetix.GartetixX.AdminTools;
 using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Data;
+using Gartetix.GartetixX.Localization;
 using Gartetix.GartetixX.Message;
 using Gartetix.GartetixX.Tools;
 using Gartetix.Tests.Helpers;
@@ -17,18 +19,24 @@ namespace Gartetix.Tests
 {
 	public class DatabaseManagementTests
 	{
-		private static T Field<T>(object aPage, string aName) => (T)aPage.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aPage);
-
 		private static AdminControls_DatabaseManagement Open(TestDatabase aDatabase)
 		{
-			var lMainForm = aDatabase.Start();
-			Assert.True(lMainForm.ShowPage(0));
-			return (AdminControls_DatabaseManagement)lMainForm.CurrentPage;
+			return ShowPage<AdminControls_DatabaseManagement>(aDatabase.Start(), "DatabaseManagement");
 		}
 
 		/// <summary>An MS SQL connection whose server (over named pipes, which Mono refuses) fails at once.</summary>
 		private static void WriteDbIni(TestDatabase aDatabase) => File.WriteAllText(Path.Combine(aDatabase.Folder, "pmxdb.ini"),
 			StringCipher.Encrypt("Provider = SQLOLEDB; Server = np:gxserver; Database = gx; User ID = gxuser; Password = secret; MultipleActiveResultSets = true;", CryptoTools.GetConnectionStringPassPhrase()));
+
+		/// <summary>Shows the page with the caption of aCaptionKey, as a click on it in the navigation does.</summary>
+		internal static T ShowPage<T>(MainForm aMainForm, string aCaptionKey) where T : Control
+		{
+			var lPages = (List<KeyValuePair<string, Func<Control>>>)typeof(MainForm).GetField("_pages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aMainForm);
+			Assert.True(aMainForm.ShowPage(lPages.FindIndex(s => s.Key == ProLocalization.resMan.GetString(aCaptionKey))));
+			return (T)aMainForm.CurrentPage;
+		}
+
+		internal static T Field<T>(object aPage, string aName) => (T)aPage.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aPage);
 
 		private static void Click(object aPage, string aItem) => Field<BarItem>(aPage, aItem).PerformClick();
 
