@@ -37,13 +37,25 @@ namespace Gartetix.GartetixX.AdminTools
 			Controls.Add(_ribbonControl);
 			Controls.Add(_ribbonStatusBar);
 			SetDatabaseIcon(DatabaseAvailability.Online);
-			AddPage("PresenceMonitor", () => new AdminControls_PresenceMonitor(true, SetDatabaseIcon));
-			AddPage("LaptopAndMobile", () => new AdminControls_LaptopLocks(true, SetDatabaseIcon));
-			AddPage("NotificationsAndOwnership", () => new AdminControls_NotificationsAndOwnerships(SetDatabaseIcon));
+			if (aDatabaseInitiationMode)
+			{
+				// First-time setup: no database yet, only its page.
+				AddPage("DatabaseManagement", () => new AdminControls_DatabaseManagement(SetDatabaseIcon, true));
+			}
+			else
+			{
+				AddPage("PresenceMonitor", () => new AdminControls_PresenceMonitor(true, SetDatabaseIcon));
+				AddPage("LaptopAndMobile", () => new AdminControls_LaptopLocks(true, SetDatabaseIcon));
+				AddPage("NotificationsAndOwnership", () => new AdminControls_NotificationsAndOwnerships(SetDatabaseIcon));
+				AddPage("AppSettings", () => new AdminControls_ApplicationSettings(SetDatabaseIcon));
+				AddPage("DatabaseManagement", () => new AdminControls_DatabaseManagement(SetDatabaseIcon, false));
+			}
 
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
 			_listBoxPages.SelectedIndexChanged += (s, e) => ShowPage(_listBoxPages.SelectedIndex);
+			if (aDatabaseInitiationMode)
+				ShowPage(0);
 		}
 
 		/// <summary>The page shown now.</summary>
