@@ -22,6 +22,7 @@ namespace Gartetix.GartetixX.AdminTools
 		private readonly Panel _panelPage = new Panel { Dock = DockStyle.Fill };
 		private readonly List<KeyValuePair<string, Func<Control>>> _pages = new List<KeyValuePair<string, Func<Control>>>();
 		private bool _changingPage;
+		private readonly BarButtonItem _barButtonItemSupport = new BarButtonItem();
 
 		public MainForm(bool aDatabaseInitiationMode)
 		{
@@ -39,6 +40,16 @@ namespace Gartetix.GartetixX.AdminTools
 			SetDatabaseIcon(DatabaseAvailability.Online);
 			AddPage("NotificationsAndOwnership", () => new AdminControls_NotificationsAndOwnerships(SetDatabaseIcon));
 
+			_barButtonItemSupport.Caption = ProLocalization.resMan.GetString("GartetixSupport");
+			_barButtonItemSupport.ItemClick += (s, e) => ShowSupportDialog();
+			var lSupportGroup = new RibbonPageGroup { Text = _barButtonItemSupport.Caption };
+			lSupportGroup.ItemLinks.Add(_barButtonItemSupport);
+			var lSupportPage = new RibbonPage { Text = _barButtonItemSupport.Caption };
+			lSupportPage.Groups.Add(lSupportGroup);
+			_ribbonControl.Items.Add(_barButtonItemSupport);
+			if (!aDatabaseInitiationMode)
+				_ribbonControl.Pages.Add(lSupportPage);
+
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
 			_listBoxPages.SelectedIndexChanged += (s, e) => ShowPage(_listBoxPages.SelectedIndex);
@@ -48,6 +59,9 @@ namespace Gartetix.GartetixX.AdminTools
 		public Control CurrentPage => _panelPage.Controls.Count > 0 ? _panelPage.Controls[0] : null;
 
 		public string DatabaseState => _barStaticItemDatabase.Caption;
+
+		/// <summary>The active project (the start's -project option); null: the first project not deleted.</summary>
+		public int? ProjectId { get; set; }
 
 		private void AddPage(string aCaptionKey, Func<Control> aCreate)
 		{
@@ -89,6 +103,18 @@ namespace Gartetix.GartetixX.AdminTools
 			{
 				_changingPage = false;
 			}
+		}
+
+		/// <summary>Opens the support dialog for the active project.</summary>
+		private void ShowSupportDialog()
+		{
+			var lProjectId = ProjectId;
+			if (lProjectId == null)
+			{
+				using (var lContext = CurrentState.GetDefaultEntities(false))
+					lProjectId = lContext.Projects.Where(s => !s.IsDeleted).OrderBy(s => s.ProjectID).Select(s => (int?)s.ProjectID).FirstOrDefault();
+			}
+			new GartetixSupportDialog(lProjectId ?? 0).Show(this);
 		}
 
 		/// <summary>The database-availability indicator that every page is handed.</summary>

@@ -43,7 +43,7 @@ namespace Gartetix.GartetixX.AdminTools
 					}
 				}
 			}
-			var lMainForm = new MainForm(lFirstTimeSetup);
+			var lMainForm = new MainForm(lFirstTimeSetup) { ProjectId = lOptions.ProjectId };
 			GartetixDefs.MainForm = lMainForm;
 			return lMainForm;
 		}

@@ -18,6 +18,9 @@ namespace Gartetix.GartetixX.Data
 	{
 		public GartetixNotificationSystemSetting NotificationSystemSetting { get; set; }
 
+		/// <summary>The language the user works in; null follows the program's language.</summary>
+		public string Language { get; set; }
+
 		/// <summary>The members of a group (IsGroup).</summary>
 		[InverseProperty(nameof(GroupsOfUser))]
 		public virtual ICollection<User> UsersInThisGroup { get; set; } = new List<User>();

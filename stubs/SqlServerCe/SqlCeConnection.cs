@@ -11,6 +11,7 @@ namespace System.Data.SqlServerCe
 	{
 		internal readonly SQLiteConnection Inner = new SQLiteConnection();
 		private string _connectionString = string.Empty;
+		private bool _disposed;
 
 		public SqlCeConnection()
 		{
@@ -41,7 +42,8 @@ namespace System.Data.SqlServerCe
 		public override string Database => Inner.Database;
 		public override string DataSource => FilePath;
 		public override string ServerVersion => Inner.ServerVersion;
-		public override ConnectionState State => Inner.State;
+		/// <summary>Closed once disposed, as in SQL CE (SQLite's connection throws then).</summary>
+		public override ConnectionState State => _disposed ? ConnectionState.Closed : Inner.State;
 		protected override DbProviderFactory DbProviderFactory => SqlCeProviderFactory.Instance;
 
 		public override void Open()
@@ -64,6 +66,7 @@ namespace System.Data.SqlServerCe
 			if (aDisposing)
 			{
 				Inner.Dispose();
+				_disposed = true;
 			}
 			base.Dispose(aDisposing);
 		}
