@@ -190,6 +190,9 @@ namespace Gartetix.Tests
 					lKept.Folders.Add(new Folder { FolderShort = "kept" });
 					lContext.Projects.Add(lDeleted);
 					lContext.Projects.Add(lKept);
+					var lDeletedCompany = new Company { CompanyShort = "old", IsDeleted = true };
+					lDeletedCompany.Employees.Add(new Employee { EmployeeShort = "orphan" });
+					lContext.Companies.Add(lDeletedCompany);
 					lContext.SaveChanges();
 				}
 				using (new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
@@ -200,6 +203,8 @@ namespace Gartetix.Tests
 					Assert.Equal("kept", lContext.Projects.Single().ProjectShort);
 					Assert.Equal("kept", lContext.Folders.Single().FolderShort);
 					Assert.Empty(lContext.ReportCollections);
+					Assert.Empty(lContext.Companies);
+					Assert.Empty(lContext.Employees);
 					Assert.Single(lContext.WorkLogs.Where(s => s.Message.StartsWith("Clean Database")));
 				}
 			}

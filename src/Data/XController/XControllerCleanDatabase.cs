@@ -16,6 +16,9 @@ namespace Gartetix.GartetixX.Data
 		{
 			Tuple.Create("Folders", "ProjectID", "Projects", "ProjectID"),
 			Tuple.Create("ReportCollections", "FolderID", "Folders", "FolderID"),
+			Tuple.Create("Employees", "CompanyID", "Companies", "CompanyID"),
+			Tuple.Create("CompanyProjectDatas", "CompanyID", "Companies", "CompanyID"),
+			Tuple.Create("CompanyProjectDatas", "ProjectID", "Projects", "ProjectID"),
 		};
 
 		/// <summary>Tables whose rows carry IsDeleted, in the order their rows are removed: children before their parents.</summary>
@@ -23,7 +26,10 @@ namespace Gartetix.GartetixX.Data
 		{
 			"ReportCollections",
 			"Folders",
+			"CompanyProjectDatas",
 			"Projects",
+			"Employees",
+			"Companies",
 		};
 
 		/// <summary>The progress steps of RemoveAllDeletedData: one a table.</summary>
