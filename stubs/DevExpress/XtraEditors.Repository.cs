@@ -2,6 +2,7 @@
 // The base RepositoryItem is in Core.cs. Settings an editor shows are passed on to its owner editor; the rest are stored only.
 using System;
 using System.Drawing;
+using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -83,7 +84,7 @@ namespace DevExpress.XtraEditors.Repository
 
 		internal object GetRowValue(object aRow) => GetMemberValue(aRow, ValueMember);
 
-		internal string GetRowText(object aRow) => GetMemberValue(aRow, DisplayMember)?.ToString() ?? string.Empty;
+		internal virtual string GetRowText(object aRow) => GetMemberValue(aRow, DisplayMember)?.ToString() ?? string.Empty;
 	}
 
 	public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
@@ -101,6 +102,14 @@ namespace DevExpress.XtraEditors.Repository
 		public object PopupView { get; set; }
 
 		public override BaseEdit CreateEditor() => new GridLookUpEdit(this);
+
+		/// <summary>Without a DisplayMember a row shows the values of the popup view's visible columns.</summary>
+		internal override string GetRowText(object aRow)
+		{
+			if (DisplayMember.Length > 0 || !(PopupView is DevExpress.XtraGrid.Views.Base.ColumnView lView))
+				return base.GetRowText(aRow);
+			return string.Join(" ", lView.Columns.Where(s => s.Visible).OrderBy(s => s.VisibleIndex).Select(s => GetMemberValue(aRow, s.FieldName)));
+		}
 	}
 
 	public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
