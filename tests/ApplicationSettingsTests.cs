@@ -13,7 +13,7 @@ using Gartetix.GartetixX.Data;
 using Gartetix.GartetixX.Message;
 using Gartetix.Tests.Helpers;
 using Xunit;
-using static Gartetix.Tests.DatabaseManagementTests;
+using static Gartetix.Tests.Helpers.Pages;
 
 namespace Gartetix.Tests
 {

@@ -14,6 +14,7 @@ using Gartetix.GartetixX.Message;
 using Gartetix.GartetixX.Tools;
 using Gartetix.Tests.Helpers;
 using Xunit;
+using static Gartetix.Tests.Helpers.Pages;
 
 namespace Gartetix.Tests
 {
@@ -27,16 +28,6 @@ namespace Gartetix.Tests
 		/// <summary>An MS SQL connection whose server (over named pipes, which Mono refuses) fails at once.</summary>
 		private static void WriteDbIni(TestDatabase aDatabase) => File.WriteAllText(Path.Combine(aDatabase.Folder, "pmxdb.ini"),
 			StringCipher.Encrypt("Provider = SQLOLEDB; Server = np:gxserver; Database = gx; User ID = gxuser; Password = secret; MultipleActiveResultSets = true;", CryptoTools.GetConnectionStringPassPhrase()));
-
-		/// <summary>Shows the page with the caption of aCaptionKey, as a click on it in the navigation does.</summary>
-		internal static T ShowPage<T>(MainForm aMainForm, string aCaptionKey) where T : Control
-		{
-			var lPages = (List<KeyValuePair<string, Func<Control>>>)typeof(MainForm).GetField("_pages", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aMainForm);
-			Assert.True(aMainForm.ShowPage(lPages.FindIndex(s => s.Key == ProLocalization.resMan.GetString(aCaptionKey))));
-			return (T)aMainForm.CurrentPage;
-		}
-
-		internal static T Field<T>(object aPage, string aName) => (T)aPage.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aPage);
 
 		private static void Click(object aPage, string aItem) => Field<BarItem>(aPage, aItem).PerformClick();
 

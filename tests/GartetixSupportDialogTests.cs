@@ -13,14 +13,13 @@ using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Data;
 using Gartetix.Tests.Helpers;
 using Xunit;
+using static Gartetix.Tests.Helpers.Pages;
 
 namespace Gartetix.Tests
 {
 	public class GartetixSupportDialogTests
 	{
 		private const string RedTimes20 = @"{\rtf1\ansi{\fonttbl{\f0 Times New Roman;}}{\colortbl;\red255\green0\blue0;}\f0\fs40\cf1 Hello}";
-
-		private static T Field<T>(object aOwner, string aName) => (T)aOwner.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aOwner);
 
 		private static void Click(GartetixSupportDialog aDialog, string aButton) => Field<SimpleButton>(aDialog, aButton).PerformClick();
 

@@ -52,8 +52,7 @@ namespace Gartetix.Tests
 				lContext.SaveChanges();
 				RightsManager.Login(lContext, aUserName);
 			}
-			Assert.True(aDatabase.MainForm.ShowPage(Pages.IndexOf(aDatabase.MainForm, "LaptopAndMobile")));
-			return Assert.IsType<AdminControls_LaptopLocks>(aDatabase.MainForm.CurrentPage);
+			return Pages.ShowPage<AdminControls_LaptopLocks>(aDatabase.MainForm, "LaptopAndMobile");
 		}
 
 		private static LayoutView Cards(AdminControls_LaptopLocks aPage) => Pages.Field<LayoutView>(aPage, "layoutViewLaptopCheckOuts");

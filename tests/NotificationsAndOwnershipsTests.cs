@@ -42,8 +42,7 @@ namespace Gartetix.Tests
 				lContext.TaskWatchItems.Add(new TaskWatchItem { UserID = lOwner.UserID, EntityIsUser = true, WatchType = TaskWatchType.CompanyUserIsContent, CompanyID = lAcme.CompanyID });
 				lContext.SaveChanges();
 			}
-			Assert.True(aDatabase.MainForm.ShowPage(Pages.IndexOf(aDatabase.MainForm, "NotificationsAndOwnership")));
-			return (AdminControls_NotificationsAndOwnerships)aDatabase.MainForm.CurrentPage;
+			return Pages.ShowPage<AdminControls_NotificationsAndOwnerships>(aDatabase.MainForm, "NotificationsAndOwnership");
 		}
 
 		private static List<string> Rows(GridView aView, string aFieldName)

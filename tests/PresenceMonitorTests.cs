@@ -30,8 +30,7 @@ namespace Gartetix.Tests
 				lContext.LicenceLogs.Add(new LicenceLog { UserID = lContext.Users.Single(s => s.UserName == "carl").UserID, StartDateTime = new DateTime(2024, 2, 1, 9, 0, 0), EndDateTime = new DateTime(2024, 2, 1, 12, 0, 0) });
 				lContext.SaveChanges();
 			}
-			Assert.True(aDatabase.MainForm.ShowPage(Pages.IndexOf(aDatabase.MainForm, "PresenceMonitor")));
-			return Assert.IsType<AdminControls_PresenceMonitor>(aDatabase.MainForm.CurrentPage);
+			return Pages.ShowPage<AdminControls_PresenceMonitor>(aDatabase.MainForm, "PresenceMonitor");
 		}
 
 		private static string[] UserNames(LayoutView aView) => Enumerable.Range(0, aView.DataRowCount).Select(i => ((User)aView.GetRow(i)).UserName).ToArray();
