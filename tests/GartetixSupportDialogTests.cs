@@ -241,6 +241,9 @@ namespace Gartetix.Tests
 					lSheet.Cell(2, 5).Value = "Imported text";
 					lWorkbook.SaveAs(lFile);
 				}
+				// Mono's file dialog falls back to the desktop folder when the folder it remembers is gone, and refuses
+				// to open anything while that folder is missing too.
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 				// the user picks the workbook in the file dialog
 				lPicker.Tick += (s, e) =>
 				{
@@ -248,7 +251,8 @@ namespace Gartetix.Tests
 					if (lForm == null)
 						return;
 					lPicker.Stop();
-					lForm.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = lFile;
+					// The file name box is the editable one (the file type box is a list); it may hold the last name picked.
+					lForm.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = lFile;
 					lForm.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
 				};
 				lPicker.Start();
