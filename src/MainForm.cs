@@ -65,8 +65,7 @@ namespace Gartetix.GartetixX.AdminTools
 			_listBoxPages.DisplayMember = "Key";
 			_listBoxPages.DataSource = _pages;
 			_listBoxPages.SelectedIndexChanged += (s, e) => ShowPage(_listBoxPages.SelectedIndex);
-			if (aDatabaseInitiationMode)
-				ShowPage(0);
+			ShowPage(0);
 		}
 
 		/// <summary>The page shown now.</summary>

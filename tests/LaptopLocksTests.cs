@@ -126,7 +126,7 @@ namespace Gartetix.Tests
 					Assert.Empty(lContext.FolderLocks);
 					Assert.Single(lContext.ReportCollectionLocks);
 					Assert.False(lContext.LicenceUsages.Single().IsCurrentlyInLaptopMode);
-					Assert.Single(lContext.WorkLogs.Where(s => s.Method == "Delete"));
+					Assert.Equal("AdminTools", lContext.WorkLogs.Single(s => s.Method == "Delete").Module);
 				}
 				Assert.Contains(Application.OpenForms.OfType<MessageNotify>(), s => s.Text == "The check-out was removed.");
 				Assert.Equal("bert", Card(lPage, 0).CheckOutBy);

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using Gartetix.GartetixX.AdminTools;
 using Gartetix.GartetixX.Data;
 using Gartetix.Tests.Helpers;
 using Xunit;
@@ -13,7 +14,7 @@ namespace Gartetix.Tests
 		{
 			using (var lDatabase = new TestDatabase())
 			{
-				Assert.NotNull(lDatabase.Start());
+				Assert.IsType<AdminControls_PresenceMonitor>(lDatabase.Start().CurrentPage);
 				Assert.True(File.Exists(lDatabase.DatabaseFile));
 				Assert.Equal(EntitiesInitializer.DefaultAdminUserName, RightsManager.UserEnvironment.CurrentUser.UserName);
 				using (var lContext = lDatabase.Open())

@@ -7,7 +7,7 @@ namespace Gartetix.GartetixX.Log
 	{
 		Undefined,
 		AdminTools,
-		AdminTool = AdminTools,
+		AdminTool,
 		LocalBusiness,
 		ReportCollectionSetting
 	}
