@@ -145,6 +145,7 @@ namespace Gartetix.Tests
 			using (var lDialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.No))
 			{
 				Pick(Field<GridLookUpEdit>(lDialog, "gridLookUpEditUpgradeKey"), s => (string)s == "Fix");
+				Assert.Equal("Fix", Field<GridLookUpEdit>(lDialog, "gridLookUpEditUpgradeKey").Controls.OfType<ComboBox>().Single().Text);
 				Click(lDialog, "simpleButtonRemoveUpgradeKey");
 				using (var lContext = lDatabase.Open())
 					Assert.Equal(new[] { "milestone_1" }, lContext.TableUpgrades.Select(s => s.TableUpgradeKey).ToList());

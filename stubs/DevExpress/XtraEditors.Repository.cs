@@ -103,10 +103,10 @@ namespace DevExpress.XtraEditors.Repository
 
 		public override BaseEdit CreateEditor() => new GridLookUpEdit(this);
 
-		/// <summary>Without a DisplayMember a row shows the values of the popup view's visible columns.</summary>
+		/// <summary>Without a DisplayMember a row shows the values of the popup view's visible columns, or else its own text.</summary>
 		internal override string GetRowText(object aRow)
 		{
-			if (DisplayMember.Length > 0 || !(PopupView is DevExpress.XtraGrid.Views.Base.ColumnView lView))
+			if (DisplayMember.Length > 0 || !(PopupView is DevExpress.XtraGrid.Views.Base.ColumnView lView) || !lView.Columns.Any(s => s.Visible))
 				return base.GetRowText(aRow);
 			return string.Join(" ", lView.Columns.Where(s => s.Visible).OrderBy(s => s.VisibleIndex).Select(s => GetMemberValue(aRow, s.FieldName)));
 		}
