@@ -176,7 +176,10 @@ namespace Gartetix.Tests
 					lDeleted.Folders.Add(new Folder { FolderShort = "orphan" });
 					var lKept = new Project { ProjectShort = "kept" };
 					var lDeletedFolder = new Folder { FolderShort = "gone", IsDeleted = true };
-					lDeletedFolder.ReportCollections.Add(new ReportCollection { CollectionShort = "orphan" });
+					var lOrphan = new ReportCollection { CollectionShort = "orphan", ReportCollectionSetting = new ReportCollectionSetting() };
+					var lParent = new ReportItem { Report = new Report { ReportCollection = lOrphan } };
+					lContext.ReportItems.Add(new ReportItem { Report = lParent.Report, ParentReportItem = lParent, Root = lParent });
+					lDeletedFolder.ReportCollections.Add(lOrphan);
 					lKept.Folders.Add(lDeletedFolder);
 					lKept.Folders.Add(new Folder { FolderShort = "kept" });
 					lContext.Projects.Add(lDeleted);
@@ -194,6 +197,9 @@ namespace Gartetix.Tests
 					Assert.Equal("kept", lContext.Projects.Single().ProjectShort);
 					Assert.Equal("kept", lContext.Folders.Single().FolderShort);
 					Assert.Empty(lContext.ReportCollections);
+					Assert.Empty(lContext.ReportCollectionSettings);
+					Assert.Empty(lContext.Reports);
+					Assert.Empty(lContext.ReportItems);
 					Assert.Empty(lContext.Companies);
 					Assert.Empty(lContext.Employees);
 					Assert.Single(lContext.WorkLogs.Where(s => s.Message.StartsWith("Clean Database")));

@@ -32,6 +32,14 @@ namespace Gartetix.GartetixX.Data
 			"Companies",
 		};
 
+		/// <summary>The rows of a deleted report collection that carry no IsDeleted, removed before it: items, reports, settings.</summary>
+		private static readonly string[] _collectionRows =
+		{
+			"DELETE FROM ReportItems WHERE ReportID IN (SELECT ReportID FROM Reports WHERE ReportCollectionID IN (SELECT ReportCollectionID FROM ReportCollections WHERE IsDeleted = 1));",
+			"DELETE FROM Reports WHERE ReportCollectionID IN (SELECT ReportCollectionID FROM ReportCollections WHERE IsDeleted = 1);",
+			"DELETE FROM ReportCollectionSettings WHERE ReportCollectionSettingID IN (SELECT ReportCollectionID FROM ReportCollections WHERE IsDeleted = 1);",
+		};
+
 		/// <summary>The progress steps of RemoveAllDeletedData: one a table.</summary>
 		public static int RemoveAllDeletedData_FirstHalfSteps => _deletableTables.Length;
 
@@ -77,6 +85,11 @@ namespace Gartetix.GartetixX.Data
 				using (var lContext = CurrentState.GetDefaultEntities(false))
 				using (var lTransaction = lContext.Database.BeginTransaction())
 				{
+					foreach (var lSql in _collectionRows)
+					{
+						var lCount = lContext.Database.ExecuteSqlCommand(lSql);
+						aEnvironment.Log(ErrorLogLevel.Information, "XControllerCleanDatabase.RemoveAllDeletedData", $"{lCount} rows of deleted report collections removed: {lSql}");
+					}
 					foreach (var lTable in _deletableTables)
 					{
 						var lCount = lContext.Database.ExecuteSqlCommand($"DELETE FROM {lTable} WHERE IsDeleted = 1;");
