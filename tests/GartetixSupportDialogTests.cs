@@ -85,11 +85,14 @@ namespace Gartetix.Tests
 				Pick(Field<GridLookUpEdit>(lDialog, "gridLookUpEditReport"), s => ((Report)s).ReportCode == "R1");
 				Pick(Field<GridLookUpEdit>(lDialog, "gridLookUpEditItem"), s => ((ReportItem)s).ReportItemCode == "I1");
 				Click(lDialog, "simpleButtonResetTextForeColor");
+				using (var lContext = lDatabase.Open())
+					Assert.Contains(@"\fcharset0 Times New Roman;", lContext.ReportItems.Single().ReportItemContentRTF);
 				Click(lDialog, "simpleButtonResetTextFontAndSize");
 				using (var lContext = lDatabase.Open())
 				{
 					var lItem = lContext.ReportItems.Single();
 					Assert.DoesNotContain(@"\red255", lItem.ReportItemContentRTF);
+					Assert.Contains(@"\fcharset0 Courier New;}}", lItem.ReportItemContentRTF);
 					Assert.Contains(@"\fs24", lItem.ReportItemContentRTF);
 					Assert.Contains(@"\fs24", lItem.ReportItemFreeTextRTF);
 				}

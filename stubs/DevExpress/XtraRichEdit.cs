@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit.API.Native;
 
@@ -20,13 +21,21 @@ namespace DevExpress.XtraRichEdit
 		/// <summary>Text that does not start as RTF is taken as plain text; null gives an empty document.</summary>
 		public string RtfText
 		{
-			get => _box.Rtf;
+			// The box writes the font this machine substitutes for a name (Nimbus Roman for Times New Roman): the font table
+			// gets back the names that the document and the font changes gave.
+			get => Regex.Replace(_box.Rtf, @"(?<=\{\\f\d+[^ {};]* )[^{};]+(?=;\})", aName => Document.FontNames.TryGetValue(aName.Value, out string lName) ? lName : aName.Value);
 			set
 			{
 				if (value != null && value.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal))
 					_box.Rtf = value;
 				else
 					_box.Text = value ?? "";
+				Document.FontNames.Clear();
+				for (int i = 0; i < _box.TextLength; i++)
+				{
+					_box.Select(i, 1);
+					Document.AddFontName(_box.SelectionFont);
+				}
 			}
 		}
 	}
@@ -74,6 +83,15 @@ namespace DevExpress.XtraRichEdit.API.Native
 
 		internal Document(RichTextBox aBox) { _box = aBox; }
 
+		/// <summary>The font names the document and the font changes gave, by the name of the font that stands in for each.</summary>
+		internal Dictionary<string, string> FontNames { get; } = new Dictionary<string, string>();
+
+		internal void AddFontName(Font aFont)
+		{
+			if (aFont?.OriginalFontName != null)
+				FontNames[aFont.Name] = aFont.OriginalFontName;
+		}
+
 		/// <summary>The whole document.</summary>
 		public DocumentRange Range => new DocumentRange(0, _box.TextLength);
 
@@ -110,7 +128,8 @@ namespace DevExpress.XtraRichEdit.API.Native
 			foreach (Tuple<int, int, Font> lRun in lRuns)
 			{
 				_box.Select(lRun.Item1, lRun.Item2);
-				_box.SelectionFont = new Font(lName ?? lRun.Item3.FontFamily.Name, lSize ?? lRun.Item3.Size, lRun.Item3.Style);
+				_box.SelectionFont = new Font(lName ?? lRun.Item3.OriginalFontName ?? lRun.Item3.Name, lSize ?? lRun.Item3.Size, lRun.Item3.Style);
+				AddFontName(_box.SelectionFont);
 			}
 		}
 	}
