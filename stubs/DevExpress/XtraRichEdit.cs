@@ -30,12 +30,7 @@ namespace DevExpress.XtraRichEdit
 					_box.Rtf = value;
 				else
 					_box.Text = value ?? "";
-				Document.FontNames.Clear();
-				for (int i = 0; i < _box.TextLength; i++)
-				{
-					_box.Select(i, 1);
-					Document.AddFontName(_box.SelectionFont);
-				}
+				Document.NoteFontNames();
 			}
 		}
 	}
@@ -86,10 +81,35 @@ namespace DevExpress.XtraRichEdit.API.Native
 		/// <summary>The font names the document and the font changes gave, by the name of the font that stands in for each.</summary>
 		internal Dictionary<string, string> FontNames { get; } = new Dictionary<string, string>();
 
-		internal void AddFontName(Font aFont)
+		/// <summary>Notes the names of the fonts of a document just loaded.</summary>
+		internal void NoteFontNames()
+		{
+			FontNames.Clear();
+			foreach (Tuple<int, int, Font> lRun in Runs(Range))
+				AddFontName(lRun.Item3);
+		}
+
+		private void AddFontName(Font aFont)
 		{
 			if (aFont?.OriginalFontName != null)
 				FontNames[aFont.Name] = aFont.OriginalFontName;
+		}
+
+		/// <summary>The runs of equal font in aRange: (start, length, font).</summary>
+		private List<Tuple<int, int, Font>> Runs(DocumentRange aRange)
+		{
+			var lRuns = new List<Tuple<int, int, Font>>();
+			for (int i = aRange.Start; i < aRange.Start + aRange.Length; i++)
+			{
+				_box.Select(i, 1);
+				Font lFont = _box.SelectionFont ?? _box.Font;
+				Tuple<int, int, Font> lLast = lRuns.Count > 0 ? lRuns[lRuns.Count - 1] : null;
+				if (lLast != null && lLast.Item3.Equals(lFont))
+					lRuns[lRuns.Count - 1] = Tuple.Create(lLast.Item1, lLast.Item2 + 1, lLast.Item3);
+				else
+					lRuns.Add(Tuple.Create(i, 1, lFont));
+			}
+			return lRuns;
 		}
 
 		/// <summary>The whole document.</summary>
@@ -114,18 +134,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 				return;
 
 			// Runs of equal font first, then one change per run: changing char by char would be slow on a long text.
-			var lRuns = new List<Tuple<int, int, Font>>();
-			for (int i = lRange.Start; i < lRange.Start + lRange.Length; i++)
-			{
-				_box.Select(i, 1);
-				Font lFont = _box.SelectionFont ?? _box.Font;
-				Tuple<int, int, Font> lLast = lRuns.Count > 0 ? lRuns[lRuns.Count - 1] : null;
-				if (lLast != null && lLast.Item3.Equals(lFont))
-					lRuns[lRuns.Count - 1] = Tuple.Create(lLast.Item1, lLast.Item2 + 1, lLast.Item3);
-				else
-					lRuns.Add(Tuple.Create(i, 1, lFont));
-			}
-			foreach (Tuple<int, int, Font> lRun in lRuns)
+			foreach (Tuple<int, int, Font> lRun in Runs(lRange))
 			{
 				_box.Select(lRun.Item1, lRun.Item2);
 				_box.SelectionFont = new Font(lName ?? lRun.Item3.OriginalFontName ?? lRun.Item3.Name, lSize ?? lRun.Item3.Size, lRun.Item3.Style);
