@@ -96,6 +96,15 @@ namespace DevExpress.XtraGrid.Views.Base
 		private GridColumn _editColumn;
 		private object _editValue;
 
+		/// <summary>Runs a user's action after the event of aControl, which shows the rows, has returned (the view may make its controls anew on a change).</summary>
+		protected static void Defer(Control aControl, Action aAction)
+		{
+			if (aControl.IsHandleCreated)
+				aControl.BeginInvoke(aAction);
+			else
+				aAction();
+		}
+
 		protected ColumnView()
 		{
 			Columns = new GridColumnCollection(this);

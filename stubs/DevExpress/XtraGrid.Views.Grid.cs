@@ -221,15 +221,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 		}
 
-		/// <summary>Runs a user's action after the DataGridView's event has returned.</summary>
-		private void Defer(Action aAction)
-		{
-			if (_grid.IsHandleCreated)
-				_grid.BeginInvoke(aAction);
-			else
-				aAction();
-		}
-
 		private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.ColumnIndex < 0)
@@ -238,7 +229,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (lColumn is DataGridViewCheckBoxColumn || lColumn is DataGridViewButtonColumn)
 			{
 				int lHandle = e.RowIndex;
-				Defer(() => ClickCell(lHandle, (GridColumn)lColumn.Tag));
+				Defer(_grid, () => ClickCell(lHandle, (GridColumn)lColumn.Tag));
 			}
 		}
 
@@ -255,7 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			var lColumn = (GridColumn)_grid.Columns[e.ColumnIndex].Tag;
 			object lValue = _grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 			int lHandle = e.RowIndex;
-			Defer(() =>
+			Defer(_grid, () =>
 			{
 				EditCell(lHandle, lColumn, lValue);
 				// a refused edit shows the row's value again

@@ -111,15 +111,6 @@ namespace DevExpress.XtraGrid.Views.Layout
 			}
 		}
 
-		/// <summary>Runs a user's action after the card control's event has returned (the cards are made anew on a change).</summary>
-		private void Defer(Action aAction)
-		{
-			if (_cards.IsHandleCreated)
-				_cards.BeginInvoke(aAction);
-			else
-				aAction();
-		}
-
 		private void SetCardCollapsed(int aRowHandle, bool aCollapsed)
 		{
 			object lRow = GetRow(aRowHandle);
@@ -179,7 +170,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 				if (OptionsView.ShowCardExpandButton)
 				{
 					var lExpand = new Button { Text = lCollapsed ? "+" : "-", Dock = DockStyle.Right, Width = 24 };
-					lExpand.Click += (aSender, aArgs) => Defer(() => SetCardCollapsed(aRowHandle, !GetCardCollapsed(aRowHandle)));
+					lExpand.Click += (aSender, aArgs) => Defer(_cards, () => SetCardCollapsed(aRowHandle, !GetCardCollapsed(aRowHandle)));
 					lHeader.Controls.Add(lExpand);
 				}
 				lCard.Controls.Add(lHeader);
@@ -220,13 +211,13 @@ namespace DevExpress.XtraGrid.Views.Layout
 			if (aColumn.ColumnEdit is RepositoryItemCheckEdit || (aColumn.ColumnEdit == null && lBaseType == typeof(bool)))
 			{
 				var lCheck = new CheckBox { ThreeState = true, AutoCheck = false, CheckState = ToCheckState(lValue) };
-				lCheck.Click += (aSender, aArgs) => Defer(() => ClickCell(aRowHandle, aColumn));
+				lCheck.Click += (aSender, aArgs) => Defer(_cards, () => ClickCell(aRowHandle, aColumn));
 				lEditor = lCheck;
 			}
 			else if (aColumn.ColumnEdit is RepositoryItemButtonEdit lButtonEdit && lButtonEdit.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor)
 			{
 				var lButton = new Button { Text = aColumn.Caption };
-				lButton.Click += (aSender, aArgs) => Defer(() => ClickCell(aRowHandle, aColumn));
+				lButton.Click += (aSender, aArgs) => Defer(_cards, () => ClickCell(aRowHandle, aColumn));
 				lEditor = lButton;
 			}
 			else if (lValue is Image lImage)
@@ -246,7 +237,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 				lChoice.SelectionChangeCommitted += (aSender, aArgs) =>
 				{
 					object lSelected = lChoice.SelectedItem;
-					Defer(() => EditCell(aRowHandle, aColumn, lSelected));
+					Defer(_cards, () => EditCell(aRowHandle, aColumn, lSelected));
 				};
 				lEditor = lChoice;
 			}
@@ -266,7 +257,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 					{
 						string lEntered = lText.Text;
 						if (lEntered != lShown)
-							Defer(() => EditCell(aRowHandle, aColumn, lEntered));
+							Defer(_cards, () => EditCell(aRowHandle, aColumn, lEntered));
 					};
 				}
 				lEditor = lText;
