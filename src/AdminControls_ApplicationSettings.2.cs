@@ -699,7 +699,7 @@ namespace Gartetix.GartetixX.AdminTools
                         else
                         {
                             // ok
-                            MessageDialog.Show(ProLocalization.resMan.GetString("Notice_ChangingImageQuality"), ProLocalization.resMan.GetString("ImageQuality"), MessageBoxButtons.OK, MessageDialogIcon.Error);
+                            MessageDialog.Show(ProLocalization.resMan.GetString("Notice_ChangingImageQuality"), ProLocalization.resMan.GetString("ImageQuality"), MessageBoxButtons.OK, MessageDialogIcon.Information);
                         }
 
                     }

@@ -405,7 +405,7 @@ namespace Gartetix.GartetixX.AdminTools
 
         /// <summary>
         /// Starts the re-apply run in the background and shows the progress message. A run that is
-        /// not successful is raised as an exception, logged and reported as an error notice.
+        /// not successful or throws is logged and reported as an error notice.
         /// </summary>
         private void Start_MIGreapplyTemplateAttributes()
         {
@@ -414,8 +414,9 @@ namespace Gartetix.GartetixX.AdminTools
             {
                 try
                 {
-                    RunreapplyTemplateAttributes();
+                    var lRun = RunreapplyTemplateAttributes();
                     MessageProgress.Show(ProLocalization.resMan.GetString("MIGReapplying"), true, GartetixDefs.MainForm);
+                    lRun.GetAwaiter().GetResult();
 
                     if (MIG_Import.Successful)
                     {
@@ -437,12 +438,18 @@ namespace Gartetix.GartetixX.AdminTools
         /// <summary>
         /// Runs an asynchron MIG reapply of the template attributes.
         /// </summary>
-        private async void RunreapplyTemplateAttributes()
+        private async System.Threading.Tasks.Task RunreapplyTemplateAttributes()
         {
             // The call runs on a pool thread. The progress message is hidden on the UI context
-            // once it returns.
-            await System.Threading.Tasks.Task.Run(() => MIG_Import.ReapplyTemplateAttributes(RightsManager.UserEnvironment));
-            MessageProgress.Hide();
+            // once it returns or throws; the caller gets the exception from the task.
+            try
+            {
+                await System.Threading.Tasks.Task.Run(() => MIG_Import.ReapplyTemplateAttributes(RightsManager.UserEnvironment));
+            }
+            finally
+            {
+                MessageProgress.Hide();
+            }
         }
 
         /// <summary>
@@ -456,8 +463,9 @@ namespace Gartetix.GartetixX.AdminTools
             {
                 try
                 {
-                    RunMigSyncAsync();
+                    var lRun = RunMigSyncAsync();
                     MessageProgress.Show(ProLocalization.resMan.GetString("MIGSynchronizing"), true, GartetixDefs.MainForm);
+                    lRun.GetAwaiter().GetResult();
 
                     if (MIG_Import.Successful)
                     {
@@ -479,15 +487,21 @@ namespace Gartetix.GartetixX.AdminTools
         /// <summary>
         /// Runs an asynchron MIG synch.
         /// </summary>
-        private async void RunMigSyncAsync()
+        private async System.Threading.Tasks.Task RunMigSyncAsync()
         {
-            await System.Threading.Tasks.Task.Run(() => MIG_Import.PerformSync(RightsManager.UserEnvironment));
-            MessageProgress.Hide();
+            try
+            {
+                await System.Threading.Tasks.Task.Run(() => MIG_Import.PerformSync(RightsManager.UserEnvironment));
+            }
+            finally
+            {
+                MessageProgress.Hide();
+            }
         }
 
         /// <summary>
-        /// Starts the export and shows progress. No success notice follows, and only a synchronous
-        /// exception is caught here.
+        /// Starts the export and shows progress. No success notice follows; an exception of the
+        /// export is caught here once the progress message is hidden.
         /// </summary>
         private void Start_MIGExport()
         {
@@ -496,8 +510,9 @@ namespace Gartetix.GartetixX.AdminTools
             {
                 try
                 {
-                    RunMigExportAsync();
+                    var lRun = RunMigExportAsync();
                     MessageProgress.Show(ProLocalization.resMan.GetString("MIGExporting"), true, GartetixDefs.MainForm);
+                    lRun.GetAwaiter().GetResult();
                 }
                 catch (Exception lEx)
                 {
@@ -510,14 +525,20 @@ namespace Gartetix.GartetixX.AdminTools
         /// <summary>
         /// Runs an asynchron MIG export.
         /// </summary>
-        private async void RunMigExportAsync()
+        private async System.Threading.Tasks.Task RunMigExportAsync()
         {
             // The entities stay open until the awaited export finishes, and are disposed only
             // after the progress message is hidden.
             using (var lEntity = CurrentState.GetDefaultEntities(false))
             {
-                await System.Threading.Tasks.Task.Run(() => MIG_Reporting.ExportRohdaten(lEntity));
-                MessageProgress.Hide();
+                try
+                {
+                    await System.Threading.Tasks.Task.Run(() => MIG_Reporting.ExportRohdaten(lEntity));
+                }
+                finally
+                {
+                    MessageProgress.Hide();
+                }
             }
         }
 
@@ -603,10 +624,12 @@ namespace Gartetix.GartetixX.AdminTools
                     {
                         if (CheckIfFullTextIndexIsInstalled(lSqlCmd))
                         {
-                            // The existing index is dropped first because the CREATE below runs
+                            // An existing index is dropped first because the CREATE below runs
                             // only when no full-text index exists on the table. Without the drop,
-                            // a changed language would never reach the index.
-                            string lsqlCmdText = "DROP FULLTEXT INDEX ON NormalizedReportItems;";
+                            // a changed language would never reach the index; a table without one
+                            // yet has nothing to drop.
+                            string lsqlCmdText = "IF EXISTS (SELECT * FROM sys.fulltext_indexes WHERE object_id = OBJECT_ID('NormalizedReportItems')) " +
+                                                 "DROP FULLTEXT INDEX ON NormalizedReportItems;";
                             lSqlCmd.CommandText = lsqlCmdText;
                             lSqlCmd.ExecuteNonQuery();
                             ErrorLogger.StaticLogger.Log(ErrorLogLevel.Warning, this, "FullText Indicies removed.");
@@ -714,8 +737,11 @@ namespace Gartetix.GartetixX.AdminTools
 
                 if (lAns == DialogResult.Yes)
                 {
-                    MessageDialog.Show(ProLocalization.resMan.GetString("NoticeStartNormalizationJob"),
-                        ProLocalization.resMan.GetString("ProtocolSearch"), MessageBoxButtons.YesNo, MessageDialogIcon.Warning);
+                    if (MessageDialog.Show(ProLocalization.resMan.GetString("NoticeStartNormalizationJob"),
+                        ProLocalization.resMan.GetString("ProtocolSearch"), MessageBoxButtons.YesNo, MessageDialogIcon.Warning) != DialogResult.Yes)
+                    {
+                        return;
+                    }
 
                     // The database icon is set to in use before the job starts and set back to
                     // ready after it ends. The callback is optional, so both calls check it for
@@ -748,7 +774,15 @@ namespace Gartetix.GartetixX.AdminTools
                     // The handler is attached before RunWorkerAsync so that a worker that finishes
                     // at once still completes the task.
                     lNormalizationJob.Job.ActiveWorker.RunWorkerAsync();
-                    await lTaskCompletionSource.Task;
+                    try
+                    {
+                        await lTaskCompletionSource.Task;
+                    }
+                    catch (Exception)
+                    {
+                        // A canceled or failed run faults the task; the job's Status below tells
+                        // which, and the icon and the message follow as after any other end.
+                    }
 
                     var lMessage = string.Empty;
 

@@ -237,7 +237,7 @@ namespace Gartetix.GartetixX.AdminTools
             ribbonControl.ExpandCollapseItem.Id = 0;
             ribbonControl.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbonControl.ExpandCollapseItem, ribbonControl.SearchEditItem, barStaticItemDatabaseVersion, barStaticItemDatabaseMigration, barButtonItemStorePrintByPdf, barButtonItemStoreOnlyToDb, barButtonItemStoreNone, barButtonItemImageQuality_Low, barButtonItemImageQuality_Medium, barButtonItemImageQuality_High, barButtonItemImageQuality_Min, barCheckItemGeneralGroup, barButtonItemAbsenceAllowance_Never, barButtonItemAbsenceAllowance_15Minutes, barButtonItemAbsenceAllowance_30Minutes, barButtonItemAbsenceAllowance_60Minutes, barCheckItemProtocollingGroup, barButtonItemMIGSaveSettings, barCheckItemMIGSettings, barButtonItemMIGSync, barButtonItemMIGExport, barButtonItemMIGReapplyAttributes, barCheckItemApplicationStyling });
             ribbonControl.Location = new System.Drawing.Point(0, 0);
-            ribbonControl.MaxItemId = 51;
+            ribbonControl.MaxItemId = 52;
             ribbonControl.MdiMergeStyle = DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle.Always;
             ribbonControl.Name = "ribbonControl";
             ribbonControl.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] { ribbonPageApplicationSettings });
@@ -411,7 +411,7 @@ namespace Gartetix.GartetixX.AdminTools
             // barCheckItemApplicationStyling
             // 
             barCheckItemApplicationStyling.Caption = "Personalize Application";
-            barCheckItemApplicationStyling.Id = 50;
+            barCheckItemApplicationStyling.Id = 51;
             barCheckItemApplicationStyling.Name = "barCheckItemApplicationStyling";
             // 
             // ribbonPageApplicationSettings

@@ -570,7 +570,7 @@ namespace Gartetix.GartetixX.AdminTools
                             out _, out _))
                         {
                             lResponse = MessageDialog.Show(
-                                $"{ProLocalization.resMan.GetString("Quest_CouldNotEstablishSdfConnection_Proceed")}",
+                                $"{ProLocalization.resMan.GetString("Quest_CouldNotEstablishDatabaseConnection_Proceed")}",
                                 $"{ProLocalization.resMan.GetString("ManageDatabase")}", MessageBoxButtons.YesNo, MessageDialogIcon.Information);
                         }
                         else if (!CheckDatabaseCompatibility(GetCurrentConnectionInfo))
@@ -605,9 +605,8 @@ namespace Gartetix.GartetixX.AdminTools
                                         if (lResponse == DialogResult.Retry)
                                         {
                                             // Retry re-enters SaveChanges from the top and asks
-                                            // the save question again. This outer call keeps its
-                                            // own false result.
-                                            SaveChanges(aEnvironment);
+                                            // the save question again; its result is this call's.
+                                            return SaveChanges(aEnvironment);
                                         }
                                         break;
                                     case Status_SaveMsSqlDbConnection.NoChanges:
@@ -666,7 +665,7 @@ namespace Gartetix.GartetixX.AdminTools
                             out _, out _))
                         {
                             lResponse = MessageDialog.Show(
-                                $"{ProLocalization.resMan.GetString("Quest_CouldNotEstablishDatabaseConnection_Proceed")}",
+                                $"{ProLocalization.resMan.GetString("Quest_CouldNotEstablishSdfConnection_Proceed")}",
                                 $"{ProLocalization.resMan.GetString("ManageDatabase")}", MessageBoxButtons.YesNo, MessageDialogIcon.Information);
                         }
 
@@ -694,7 +693,7 @@ namespace Gartetix.GartetixX.AdminTools
 
                                         if (lResponse == DialogResult.Retry)
                                         {
-                                            SaveChanges(aEnvironment);
+                                            return SaveChanges(aEnvironment);
                                         }
                                         break;
                                     case Status_SaveSdfDbConnection.NoChanges:
@@ -820,17 +819,20 @@ namespace Gartetix.GartetixX.AdminTools
                 string lMsSqlUser = textEditMsSqlUser.EditValue.ToString();
                 string lMsSqlPassword = textEditMsSqlPassword.EditValue.ToString();
 
-                // Values are inserted as typed. Host "srv", database "db", user "u" and password
-                // "p" give "Provider = SQLOLEDB; Server = srv; Database = db; User ID = u;
-                // Password = p; MultipleActiveResultSets = true;". LoadDataByType decrypts this
-                // same text and passes it through CleanMsSqlConnectionString.
-                var lConnectionString =
-                    $"Provider = SQLOLEDB; " +
-                    $"Server = {lMsSqlHost}; " +
-                    $"Database = {lMsSqlDatabase}; " +
-                    $"User ID = {lMsSqlUser}; " +
-                    $"Password = {lMsSqlPassword}; " +
-                    $"MultipleActiveResultSets = true;";
+                // The builder quotes a value that holds a semicolon, an equals sign or quotes. Host
+                // "srv", database "db", user "u" and password "p" give "Provider=SQLOLEDB;
+                // Server=srv;Database=db;User ID=u;Password=p;MultipleActiveResultSets=true".
+                // LoadDataByType decrypts this same text and passes it through
+                // CleanMsSqlConnectionString.
+                var lConnectionString = new System.Data.Common.DbConnectionStringBuilder
+                {
+                    { "Provider", "SQLOLEDB" },
+                    { "Server", lMsSqlHost },
+                    { "Database", lMsSqlDatabase },
+                    { "User ID", lMsSqlUser },
+                    { "Password", lMsSqlPassword },
+                    { "MultipleActiveResultSets", "true" }
+                }.ConnectionString;
 
                 var lCompleteFilePath = string.Empty;
 
@@ -864,8 +866,14 @@ namespace Gartetix.GartetixX.AdminTools
                         }
                     }
                     
-                    // Backs up the main ini before its type key is written below.
+                    // Backs up the main ini before its type key is written below. Declining after a
+                    // failed backup leaves the type key as it is.
                     lResult = CreateIniBackup(out Status_SaveSdfDbConnection lStatus);
+                    if (!lResult)
+                    {
+                        aStatus = Status_SaveMsSqlDbConnection.CreatingIniBackup;
+                        return false;
+                    }
 
                     // Sets the main ini's database type key. SaveSqlCeConnection writes a
                     // different value to the same key.
@@ -926,7 +934,8 @@ namespace Gartetix.GartetixX.AdminTools
 
         /// <summary>
         /// Writes the type key and the cleaned sdf path into the main ini, and only when that file
-        /// exists. aStatus is advanced before each write so the log names the failing step.
+        /// exists; a missing file returns false with CheckIniFile. aStatus is advanced before each
+        /// write so the log and SaveChanges name the failing step.
         /// </summary>
         private bool SaveSqlCeConnection(CurrentUserEnvironment aEnvironment, out Status_SaveSdfDbConnection aStatus)
         {
@@ -967,9 +976,13 @@ namespace Gartetix.GartetixX.AdminTools
                 else
                 {
                     aStatus = Status_SaveSdfDbConnection.CheckIniFile;
+                    lResult = false;
                 }
 
-                aStatus = Status_SaveSdfDbConnection.Success;
+                if (lResult)
+                {
+                    aStatus = Status_SaveSdfDbConnection.Success;
+                }
             }
             catch (Exception aException)
             {
@@ -1101,7 +1114,7 @@ namespace Gartetix.GartetixX.AdminTools
                 case ServerType.MicrosoftSqlServer:
                     lResult = DatabaseTools.CreateMsSqlConnectionAndCommand(GetCurrentConnectionInfo.Item1, GetCurrentConnectionInfo.Item2, GetCurrentConnectionInfo.Item3, GetCurrentConnectionInfo.Item4, true, out _, out _);
 
-                    lResult = CheckDatabaseCompatibility(GetCurrentConnectionInfo);
+                    lResult = lResult && CheckDatabaseCompatibility(GetCurrentConnectionInfo);
                     break;
                 case ServerType.SqlCompactEdition:
                     lResult = DatabaseTools.CreateSdfConnectionAndCommand(_fileDatabasePath, true, DataStore.GartetixXDatabasePasswordForSdf, out _, out _);

@@ -73,7 +73,7 @@ namespace Gartetix.Tests
 					Click(lPage, "barButtonItemTestDbConnection");
 					Assert.Equal("The database connection works.", lDialogs.Texts.Single());
 				}
-				using (var lDialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.OK))
+				using (var lDialogs = new Dialogs(DialogResult.Yes, DialogResult.OK))
 				{
 					Click(lPage, "barButtonItemMsSql");
 					Click(lPage, "barButtonItemTestDbConnection");
@@ -94,6 +94,15 @@ namespace Gartetix.Tests
 				using (new Dialogs(DialogResult.Yes))
 					Click(lPage, "barButtonItemSqlCeEnterPathManually");
 				Field<TextEdit>(lPage, "textEditSqlCeDatabasePath").Text = lNewFolder + Path.DirectorySeparatorChar;
+				// Without the main ini nothing can be saved, and the page says so.
+				var lIni = File.ReadAllText(lDatabase.IniFile);
+				File.Delete(lDatabase.IniFile);
+				using (var lDialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Cancel))
+				{
+					Click(lPage, "barButtonItemConfirm");
+					Assert.Equal(ProLocalization.resManError.GetString("Error_CouldNotSaveDbConnectionIniNotFound"), lDialogs.Texts.Last());
+				}
+				File.WriteAllText(lDatabase.IniFile, lIni);
 				using (new Dialogs(DialogResult.Yes, DialogResult.OK))
 					Click(lPage, "barButtonItemConfirm");
 				Assert.Equal(lNewFolder, IniTools.INIRead("Pfad", "ProjektspfadDefault", "", lDatabase.IniFile));
@@ -115,6 +124,7 @@ namespace Gartetix.Tests
 				using (new Dialogs(DialogResult.Yes))
 					Click(lPage, "barButtonItemMsSql");
 				Field<TextEdit>(lPage, "textEditMsSqlDatabase").Text = "gx2";
+				Field<TextEdit>(lPage, "textEditMsSqlPassword").Text = "se;cret=1";
 				// save, save although the server does not answer, the notice; the work log can't reach the server either
 				using (var lDialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.Cancel))
 				{
@@ -123,6 +133,7 @@ namespace Gartetix.Tests
 				}
 				Assert.Equal("3", IniTools.INIRead("ODBC", "Datenbank", "", lDatabase.IniFile));
 				Assert.Equal("gx2", DataStore.GetMsSqlDatabaseName(DataStore.ReadMsSqlConnectionString()));
+				Assert.Equal("se;cret=1", DataStore.GetMsSqlPassword(DataStore.ReadMsSqlConnectionString()));
 				Assert.Single(Directory.GetFiles(lDatabase.Folder, "pmxdb_*.bak"));
 				Assert.Equal("gx2", lPage.GetCurrentConnectionInfo.Item2);
 			}
