@@ -354,6 +354,8 @@ namespace Gartetix.GartetixX.AdminTools
             // of the checkout goes or none does.
             using (var lTransaction = aContext.Database.BeginTransaction())
             {
+                // Set once the deletes are committed: a committed transaction is not rolled back.
+                bool lCommitted = false;
                 try
                 {
                     string lInformationWriteText = "";
@@ -390,6 +392,7 @@ namespace Gartetix.GartetixX.AdminTools
 
                     aContext.SaveChanges();
                     aContext.CommitAndDispose(lTransaction);
+                    lCommitted = true;
 
                     // The licence is moved back from laptop mode only after the deletes are
                     // committed.
@@ -402,7 +405,7 @@ namespace Gartetix.GartetixX.AdminTools
                 catch (Exception lExc)
                 {
                     aEnvironment.Log(ErrorLogLevel.Error, this, "Could not remove Locks on selected Data.", lExc);
-                    if (lTransaction != null)
+                    if (lTransaction != null && !lCommitted)
                     {
                         lTransaction.Rollback();
                         lTransaction.Dispose();
@@ -418,7 +421,8 @@ namespace Gartetix.GartetixX.AdminTools
 
         private void SetMobileModeControls()
         {
-            if (!RightsManager.IsHostingUser && !RightsManager.IsLocalDatabase)
+            // Without full mode the users grid stays hidden, as SetMode left it.
+            if (_fullMode && !RightsManager.IsHostingUser && !RightsManager.IsLocalDatabase)
             {
                 // The default toggle and the users grid only make sense while mobile mode is
                 // active, so both follow the active check.

@@ -348,12 +348,14 @@ namespace Gartetix.GartetixX.AdminTools
 								break;
 						}
 						// The save runs on a worker thread while a progress dialog is shown.
-						// SaveUserTaskWatchItem hides that dialog when it finishes.
-						System.Threading.Tasks.Task.Run(() => 
+						// SaveUserTaskWatchItem hides that dialog when it finishes or throws; an
+						// exception of the save reaches the catch below.
+						var lSaveTask = System.Threading.Tasks.Task.Run(() => 
 						{
 							return SaveUserTaskWatchItem(((User)lRowUser).UserID, aItem.EntityID, lType, true, aItemRemoved); 
 						});
                         MessageProgress.Show(XControllerSave.SaveUserTaskWatchItem_Steps, true);
+                        lSaveTask.GetAwaiter().GetResult();
                     }
                 }
 				
@@ -361,11 +363,11 @@ namespace Gartetix.GartetixX.AdminTools
 			catch (Exception ex)
 			{
 				ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, string.Format("Error while Checking EntityIsUser"), ex);
+				MessageDialog.Show(GartetixDefs.MainForm, ProLocalization.resManError.GetString("Error_CouldNotSaveSetting"), ProLocalization.resManError.GetString("Error"), MessageBoxButtons.OK, MessageDialogIcon.Error);
 			}
 			finally
 			{
-				// The finally block runs as soon as the save has been started, not when it
-				// completes.
+				// The finally block runs once the save has ended, whether or not it succeeded.
 				_setDatabaseIcon(DatabaseAvailability.Online); 
 			}
 		}
@@ -378,20 +380,26 @@ namespace Gartetix.GartetixX.AdminTools
         private Status_UserSaving SaveUserTaskWatchItem(int aUserId, int aEntityID, TaskWatchType aType, bool aEntityIsUser, bool aDeleteWatchItem)
         {
             Status_UserSaving lStatus = Status_UserSaving.UnExpectedError;
-            using (Entities lContext = CurrentState.GetDefaultEntities(false))
+            try
             {
-                //changes saved to database?
-                if (XControllerSave.SaveUserTaskWatchItem(UserEnvironment, aUserId, aEntityID, aType, aEntityIsUser, aDeleteWatchItem, lContext, true, out lStatus))
+                using (Entities lContext = CurrentState.GetDefaultEntities(false))
                 {
-                    if (_availableUser.Any(s => s.UserID == aUserId))
+                    //changes saved to database?
+                    if (XControllerSave.SaveUserTaskWatchItem(UserEnvironment, aUserId, aEntityID, aType, aEntityIsUser, aDeleteWatchItem, lContext, true, out lStatus))
                     {
-                        _availableUser[_availableUser.IndexOf(_availableUser.First(s => s.UserID == aUserId))] = lContext.Users.Include(s => s.TaskWatchItems).FirstOrDefault(s => s.UserID == aUserId && s.IsActive && !s.IsSystemUser);
+                        if (_availableUser.Any(s => s.UserID == aUserId))
+                        {
+                            _availableUser[_availableUser.IndexOf(_availableUser.First(s => s.UserID == aUserId))] = lContext.Users.Include(s => s.TaskWatchItems).FirstOrDefault(s => s.UserID == aUserId && s.IsActive && !s.IsSystemUser);
+                        }
+                        RefreshUsersNotAssignedAddresses(lContext);
                     }
-                    RefreshUsersNotAssignedAddresses(lContext);
                 }
             }
-            // Hidden whether or not the save succeeded.
-            MessageProgress.Hide();
+            finally
+            {
+                // Hidden whether the save succeeded, failed or threw.
+                MessageProgress.Hide();
+            }
             return lStatus;
         }
 

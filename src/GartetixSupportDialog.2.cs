@@ -16,6 +16,7 @@ using System.Data.Entity;
 using DevExpress.Pdf.Native;
 using Gartetix.GartetixX.Notify;
 using Gartetix.GartetixX.DataIO;
+using Gartetix.GartetixX.Controls;
 
 namespace Gartetix.GartetixX.AdminTools
 {
@@ -554,8 +555,9 @@ namespace Gartetix.GartetixX.AdminTools
         /// </summary>
         private void CheckAndFixImageCompressionSync(int aFolderId, int aReportCollectionId, int aReportId, int aReportItemId)
         {
-            // This is called from the Task.Run worker thread, not the UI thread.
-            MessageDialog.Show(this, "Function currently disabled!");
+            // This is called from the Task.Run worker thread, so the notice is shown on the
+            // dialog's UI thread.
+            this.SynchronizedInvoke(() => MessageDialog.Show(this, "Function currently disabled!"));
         }
         #endregion 
 

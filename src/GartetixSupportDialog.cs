@@ -131,15 +131,22 @@ namespace Gartetix.GartetixX.AdminTools
         }
 
         /// <summary>
-        /// async void cannot be awaited by the caller; any exception from the background work is
-        /// not returned to the click handler, and Hide only runs after the task has completed.
+        /// async void cannot be awaited by the caller; an exception from the background work is
+        /// logged here, and Hide runs after the task has completed, failed or not.
         /// </summary>
         private async void DoOutstandingFixesAsync(Entities aContext)
         {
-            await Task.Run(() => {
-                                    DoOutstandingFixesSync(aContext);
-                                }
-                           );
+            try
+            {
+                await Task.Run(() => {
+                                        DoOutstandingFixesSync(aContext);
+                                    }
+                               );
+            }
+            catch (Exception lEx)
+            {
+                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, "Error while doing the outstanding fixes.", lEx);
+            }
             MessageProgress.Hide();
         }
 
@@ -531,10 +538,17 @@ namespace Gartetix.GartetixX.AdminTools
 
         private async void ExportLocalizationAsync(Dictionary<string, string[]> aResourceDictionary, string aName)
         {
-            await Task.Run(() => {
-                                    ExportLocalizationSync(aResourceDictionary, aName);
-                                }
-                           );
+            try
+            {
+                await Task.Run(() => {
+                                        ExportLocalizationSync(aResourceDictionary, aName);
+                                    }
+                               );
+            }
+            catch (Exception lEx)
+            {
+                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, $"Error while exporting the localization {aName}.", lEx);
+            }
             MessageProgress.Hide();
         }
 

@@ -5,6 +5,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using Gartetix.GartetixX.AdminTools;
 using Gartetix.GartetixX.Data;
 using Gartetix.GartetixX.Message;
@@ -71,6 +73,14 @@ namespace Gartetix.Tests
 				Assert.Equal("P1" + Environment.NewLine + "F2", Card(lPage, 0).CheckOutDataAsString);
 				Assert.Equal("R1", Card(lPage, 1).CheckOutDataAsString);
 				Assert.Equal("Current check-outs: 2", Pages.Field<BarStaticItem>(lPage, "barStaticItemCheckOutCount").Caption);
+				Assert.Equal(LayoutVisibility.Always, Pages.Field<LayoutControlItem>(lPage, "layoutControlItemUsersMobile").Visibility);
+				// Embedded elsewhere without full mode, the page shows the cards alone, mobile mode active or not.
+				using (var lEmbedded = new AdminControls_LaptopLocks())
+				{
+					Assert.Equal(2, Cards(lEmbedded).DataRowCount);
+					Assert.Equal(LayoutVisibility.Never, Pages.Field<LayoutControlItem>(lEmbedded, "layoutControlItemUsersMobile").Visibility);
+					Assert.Equal(LayoutVisibility.Never, Pages.Field<SplitterItem>(lEmbedded, "splitterItemLocksUsers").Visibility);
+				}
 			}
 		}
 
