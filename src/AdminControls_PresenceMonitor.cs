@@ -4,7 +4,6 @@ namespace Gartetix.GartetixX.AdminTools
 {
 	public partial class AdminControls_PresenceMonitor : DevExpress.XtraEditors.XtraUserControl
 	{
-#pragma warning disable CS0108 // Member hides inherited member; missing new keyword
 		private bool _fullMode;
 		private System.Func<Gartetix.GartetixX.Data.DatabaseAvailability, bool> _setDatabaseIcon;
 		private bool _asyncReturnValue;
@@ -29,7 +28,6 @@ namespace Gartetix.GartetixX.AdminTools
 			InitializeLicence();
 			SetRights();
 		}
-#pragma warning restore CS0108 // Member hides inherited member; missing new keyword
 		public void SetFocus()
 		{
 			this.gridControlPresenceMonitor.Focus();
