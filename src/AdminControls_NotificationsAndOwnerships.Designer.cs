@@ -15,9 +15,9 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnUserInGroupIsActive = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridControlUsersNotificationSetting = new DevExpress.XtraGrid.GridControl();
             this.gridViewUsersNotificationSetting = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridColumnReminderStatusGroupName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNotificationSettingGroupName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnNotificationSystemSetting = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumnReminderStatusSID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNotificationSettingSID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.barButtonItemShowOnlyAssignedAddress = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSwitchViewAssignedUsers = new DevExpress.XtraBars.BarButtonItem();
@@ -151,9 +151,9 @@ namespace Gartetix.GartetixX.AdminTools
             // gridViewUsersNotificationSetting
             // 
             this.gridViewUsersNotificationSetting.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumnReminderStatusGroupName,
+            this.gridColumnNotificationSettingGroupName,
             this.gridColumnNotificationSystemSetting,
-            this.gridColumnReminderStatusSID});
+            this.gridColumnNotificationSettingSID});
             this.gridViewUsersNotificationSetting.GridControl = this.gridControlUsersNotificationSetting;
             this.gridViewUsersNotificationSetting.Name = "gridViewUsersNotificationSetting";
             this.gridViewUsersNotificationSetting.OptionsDetail.ShowDetailTabs = false;
@@ -163,14 +163,14 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridViewUsersNotificationSetting.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewUsersNotificationSetting_CustomDrawCell);
             this.gridViewUsersNotificationSetting.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewUsersNotificationSetting_CellValueChanging);
             // 
-            // gridColumnReminderStatusGroupName
+            // gridColumnNotificationSettingGroupName
             // 
-            this.gridColumnReminderStatusGroupName.Caption = "GroupName";
-            this.gridColumnReminderStatusGroupName.FieldName = "UserName";
-            this.gridColumnReminderStatusGroupName.Name = "gridColumnReminderStatusGroupName";
-            this.gridColumnReminderStatusGroupName.OptionsColumn.AllowEdit = false;
-            this.gridColumnReminderStatusGroupName.Visible = true;
-            this.gridColumnReminderStatusGroupName.VisibleIndex = 0;
+            this.gridColumnNotificationSettingGroupName.Caption = "GroupName";
+            this.gridColumnNotificationSettingGroupName.FieldName = "UserName";
+            this.gridColumnNotificationSettingGroupName.Name = "gridColumnReminderStatusGroupName";
+            this.gridColumnNotificationSettingGroupName.OptionsColumn.AllowEdit = false;
+            this.gridColumnNotificationSettingGroupName.Visible = true;
+            this.gridColumnNotificationSettingGroupName.VisibleIndex = 0;
             // 
             // gridColumnNotificationSystemSetting
             // 
@@ -180,12 +180,12 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnNotificationSystemSetting.Visible = true;
             this.gridColumnNotificationSystemSetting.VisibleIndex = 1;
             // 
-            // gridColumnReminderStatusSID
+            // gridColumnNotificationSettingSID
             // 
-            this.gridColumnReminderStatusSID.Caption = "SID";
-            this.gridColumnReminderStatusSID.FieldName = "WindowsUserSID";
-            this.gridColumnReminderStatusSID.Name = "gridColumnReminderStatusSID";
-            this.gridColumnReminderStatusSID.OptionsColumn.AllowEdit = false;
+            this.gridColumnNotificationSettingSID.Caption = "SID";
+            this.gridColumnNotificationSettingSID.FieldName = "WindowsUserSID";
+            this.gridColumnNotificationSettingSID.Name = "gridColumnReminderStatusSID";
+            this.gridColumnNotificationSettingSID.OptionsColumn.AllowEdit = false;
             // 
             // ribbonControl
             // 
@@ -735,13 +735,11 @@ namespace Gartetix.GartetixX.AdminTools
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupOwnership;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemUsersOwnership;
         private DevExpress.XtraLayout.SplitterItem splitterItemNotificationsOwners;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingSID;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSystemSetting;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewUsersInGroup;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUserInGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnReminderStatusGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnReminderStatusSID;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingGroupName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingSID;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUserInGroupIsActive;
         private DevExpress.XtraBars.BarButtonItem barButtonItemShowOnlyAssignedAddress;
         private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEditUsers;

@@ -73,7 +73,7 @@ namespace Gartetix.GartetixX.AdminTools
             layoutControlGroupUsersNotificationSetting.Text = ProLocalization.resMan.GetString("NotificationSettings");
 
             //NotificationsAndOwnValues
-            gridColumnReminderStatusGroupName.Caption = ProLocalization.resMan.GetString("GroupName");
+            gridColumnNotificationSettingGroupName.Caption = ProLocalization.resMan.GetString("GroupName");
             gridColumnNotificationSystemSetting.Caption = ProLocalization.resMan.GetString("Setting");
 
             //Ownership
