@@ -56,7 +56,7 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnUnassignedUserName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridLookUpEditSelectAddressForAssignedUsers = new DevExpress.XtraEditors.GridLookUpEdit();
             this.layoutControlItemSelectAddress = new DevExpress.XtraLayout.LayoutControlItem();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridViewSelectAddress = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridControlUsersAssignedToAddress = new DevExpress.XtraGrid.GridControl();
             this.gridViewWatchlistAddresses = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.layoutControlItemAddressAssignedToUsers = new DevExpress.XtraLayout.LayoutControlItem();
@@ -94,7 +94,7 @@ namespace Gartetix.GartetixX.AdminTools
             ((System.ComponentModel.ISupportInitialize)(this.splitterItemOwnerViews)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEditSelectAddressForAssignedUsers.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemSelectAddress)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSelectAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlUsersAssignedToAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewWatchlistAddresses)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemAddressAssignedToUsers)).BeginInit();
@@ -575,7 +575,7 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridLookUpEditSelectAddressForAssignedUsers.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.gridLookUpEditSelectAddressForAssignedUsers.Properties.DisplayMember = "Name";
-            this.gridLookUpEditSelectAddressForAssignedUsers.Properties.PopupView = this.gridView1;
+            this.gridLookUpEditSelectAddressForAssignedUsers.Properties.PopupView = this.gridViewSelectAddress;
             this.gridLookUpEditSelectAddressForAssignedUsers.Size = new System.Drawing.Size(513, 20);
             this.gridLookUpEditSelectAddressForAssignedUsers.StyleController = this.layoutControlRoot;
             this.gridLookUpEditSelectAddressForAssignedUsers.TabIndex = 9;
@@ -590,17 +590,17 @@ namespace Gartetix.GartetixX.AdminTools
             this.layoutControlItemSelectAddress.Text = "Select Address";
             this.layoutControlItemSelectAddress.TextSize = new System.Drawing.Size(71, 13);
             // 
-            // gridView1
+            // gridViewSelectAddress
             // 
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridViewSelectAddress.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumnAddressForUserAssigned});
-            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
-            this.gridView1.Name = "gridView1";
-            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.gridView1.OptionsView.ShowAutoFilterRow = true;
-            this.gridView1.OptionsView.ShowColumnHeaders = false;
-            this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.OptionsView.ShowIndicator = false;
+            this.gridViewSelectAddress.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridViewSelectAddress.Name = "gridView1";
+            this.gridViewSelectAddress.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewSelectAddress.OptionsView.ShowAutoFilterRow = true;
+            this.gridViewSelectAddress.OptionsView.ShowColumnHeaders = false;
+            this.gridViewSelectAddress.OptionsView.ShowGroupPanel = false;
+            this.gridViewSelectAddress.OptionsView.ShowIndicator = false;
             // 
             // gridControlUsersAssignedToAddress
             // 
@@ -708,7 +708,7 @@ namespace Gartetix.GartetixX.AdminTools
             ((System.ComponentModel.ISupportInitialize)(this.splitterItemOwnerViews)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEditSelectAddressForAssignedUsers.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemSelectAddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSelectAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlUsersAssignedToAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewWatchlistAddresses)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemAddressAssignedToUsers)).EndInit();
@@ -768,7 +768,7 @@ namespace Gartetix.GartetixX.AdminTools
         private DevExpress.XtraGrid.GridControl gridControlUsersAssignedToAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewWatchlistAddresses;
         private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEditSelectAddressForAssignedUsers;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSelectAddress;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemSelectAddress;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemAddressAssignedToUsers;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnAssignedUserName;
