@@ -154,9 +154,7 @@ namespace Gartetix.GartetixX.AdminTools
 
         private bool SaveData()
         {
-            bool lResult = true;
-
-            return lResult;
+            return true;
         }
         private bool SaveNotificationSystemSettingForUser(int aUserId, GartetixNotificationSystemSetting aSetting)
         {
@@ -198,7 +196,7 @@ namespace Gartetix.GartetixX.AdminTools
                     // Ids of companies whose row matched the filter. An employee becomes visible
                     // through its company only if that company row came earlier in
                     // _gridItemAddresses.
-                    var lCompanyIdHashes = new HashSet<int>();
+                    var lCompanyIds = new HashSet<int>();
 
                     if (textEditFilterAssign.EditValue != null && !string.IsNullOrWhiteSpace(textEditFilterAssign.EditValue.ToString()))
                     {
@@ -218,15 +216,15 @@ namespace Gartetix.GartetixX.AdminTools
                         if (!string.IsNullOrWhiteSpace(lFilter))
                         {
                             //Company in Filter
-                            if (lGridItem.WatchEntityType == TaskEntityType.Employee && lCompanyIdHashes.Contains(((Employee)lGridItem.Entity).CompanyID) || 
+                            if (lGridItem.WatchEntityType == TaskEntityType.Employee && lCompanyIds.Contains(((Employee)lGridItem.Entity).CompanyID) || 
                                    (!lGridItem.BindingIsVisible && lGridItem.Short.ToLower().Contains(lFilter) || lGridItem.Long.ToLower().Contains(lFilter)))
                             {
                                 lGridItem.BindingIsVisible = true;
                                 if (lGridItem.WatchEntityType == TaskEntityType.Company)
                                 {
-                                    lCompanyIdHashes.Add(lGridItem.EntityID);
+                                    lCompanyIds.Add(lGridItem.EntityID);
                                 }
-                                else if (lGridItem.WatchEntityType == TaskEntityType.Employee && !lCompanyIdHashes.Contains(((Employee)lGridItem.Entity).CompanyID))
+                                else if (lGridItem.WatchEntityType == TaskEntityType.Employee && !lCompanyIds.Contains(((Employee)lGridItem.Entity).CompanyID))
                                 {
                                     // When an employee matches but its company did not, the
                                     // company row is shown as well, so the contact keeps its
@@ -413,8 +411,7 @@ namespace Gartetix.GartetixX.AdminTools
             {
 				gridControlUnassignedUsers.BeginUpdate();
                 gridControlUnassignedUsers.DataSource = null;
-                List<User> lUsersWithoutAssignedAddresses = User.GetUsersWithoutAssignedAddresses(aContext);
-                gridControlUnassignedUsers.DataSource = lUsersWithoutAssignedAddresses;
+                gridControlUnassignedUsers.DataSource = User.GetUsersWithoutAssignedAddresses(aContext);
                 gridControlUnassignedUsers.EndUpdate();                
 			});
         }
