@@ -15,9 +15,9 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnUserInGroupIsActive = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridControlUsersNotificationSetting = new DevExpress.XtraGrid.GridControl();
             this.gridViewUsersNotificationSetting = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridColumnReminderStatusGroupName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNotificationSettingGroupName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnNotificationSystemSetting = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumnReminderStatusSID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumnNotificationSettingSID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.barButtonItemShowOnlyAssignedAddress = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSwitchViewAssignedUsers = new DevExpress.XtraBars.BarButtonItem();
@@ -56,7 +56,7 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnUnassignedUserName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridLookUpEditSelectAddressForAssignedUsers = new DevExpress.XtraEditors.GridLookUpEdit();
             this.layoutControlItemSelectAddress = new DevExpress.XtraLayout.LayoutControlItem();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridViewSelectAddress = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridControlUsersAssignedToAddress = new DevExpress.XtraGrid.GridControl();
             this.gridViewWatchlistAddresses = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.layoutControlItemAddressAssignedToUsers = new DevExpress.XtraLayout.LayoutControlItem();
@@ -94,7 +94,7 @@ namespace Gartetix.GartetixX.AdminTools
             ((System.ComponentModel.ISupportInitialize)(this.splitterItemOwnerViews)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEditSelectAddressForAssignedUsers.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemSelectAddress)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSelectAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlUsersAssignedToAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewWatchlistAddresses)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemAddressAssignedToUsers)).BeginInit();
@@ -151,9 +151,9 @@ namespace Gartetix.GartetixX.AdminTools
             // gridViewUsersNotificationSetting
             // 
             this.gridViewUsersNotificationSetting.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumnReminderStatusGroupName,
+            this.gridColumnNotificationSettingGroupName,
             this.gridColumnNotificationSystemSetting,
-            this.gridColumnReminderStatusSID});
+            this.gridColumnNotificationSettingSID});
             this.gridViewUsersNotificationSetting.GridControl = this.gridControlUsersNotificationSetting;
             this.gridViewUsersNotificationSetting.Name = "gridViewUsersNotificationSetting";
             this.gridViewUsersNotificationSetting.OptionsDetail.ShowDetailTabs = false;
@@ -163,14 +163,14 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridViewUsersNotificationSetting.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewUsersNotificationSetting_CustomDrawCell);
             this.gridViewUsersNotificationSetting.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewUsersNotificationSetting_CellValueChanging);
             // 
-            // gridColumnReminderStatusGroupName
+            // gridColumnNotificationSettingGroupName
             // 
-            this.gridColumnReminderStatusGroupName.Caption = "GroupName";
-            this.gridColumnReminderStatusGroupName.FieldName = "UserName";
-            this.gridColumnReminderStatusGroupName.Name = "gridColumnReminderStatusGroupName";
-            this.gridColumnReminderStatusGroupName.OptionsColumn.AllowEdit = false;
-            this.gridColumnReminderStatusGroupName.Visible = true;
-            this.gridColumnReminderStatusGroupName.VisibleIndex = 0;
+            this.gridColumnNotificationSettingGroupName.Caption = "GroupName";
+            this.gridColumnNotificationSettingGroupName.FieldName = "UserName";
+            this.gridColumnNotificationSettingGroupName.Name = "gridColumnReminderStatusGroupName";
+            this.gridColumnNotificationSettingGroupName.OptionsColumn.AllowEdit = false;
+            this.gridColumnNotificationSettingGroupName.Visible = true;
+            this.gridColumnNotificationSettingGroupName.VisibleIndex = 0;
             // 
             // gridColumnNotificationSystemSetting
             // 
@@ -180,12 +180,12 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridColumnNotificationSystemSetting.Visible = true;
             this.gridColumnNotificationSystemSetting.VisibleIndex = 1;
             // 
-            // gridColumnReminderStatusSID
+            // gridColumnNotificationSettingSID
             // 
-            this.gridColumnReminderStatusSID.Caption = "SID";
-            this.gridColumnReminderStatusSID.FieldName = "WindowsUserSID";
-            this.gridColumnReminderStatusSID.Name = "gridColumnReminderStatusSID";
-            this.gridColumnReminderStatusSID.OptionsColumn.AllowEdit = false;
+            this.gridColumnNotificationSettingSID.Caption = "SID";
+            this.gridColumnNotificationSettingSID.FieldName = "WindowsUserSID";
+            this.gridColumnNotificationSettingSID.Name = "gridColumnReminderStatusSID";
+            this.gridColumnNotificationSettingSID.OptionsColumn.AllowEdit = false;
             // 
             // ribbonControl
             // 
@@ -575,7 +575,7 @@ namespace Gartetix.GartetixX.AdminTools
             this.gridLookUpEditSelectAddressForAssignedUsers.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.gridLookUpEditSelectAddressForAssignedUsers.Properties.DisplayMember = "Name";
-            this.gridLookUpEditSelectAddressForAssignedUsers.Properties.PopupView = this.gridView1;
+            this.gridLookUpEditSelectAddressForAssignedUsers.Properties.PopupView = this.gridViewSelectAddress;
             this.gridLookUpEditSelectAddressForAssignedUsers.Size = new System.Drawing.Size(513, 20);
             this.gridLookUpEditSelectAddressForAssignedUsers.StyleController = this.layoutControlRoot;
             this.gridLookUpEditSelectAddressForAssignedUsers.TabIndex = 9;
@@ -590,17 +590,17 @@ namespace Gartetix.GartetixX.AdminTools
             this.layoutControlItemSelectAddress.Text = "Select Address";
             this.layoutControlItemSelectAddress.TextSize = new System.Drawing.Size(71, 13);
             // 
-            // gridView1
+            // gridViewSelectAddress
             // 
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridViewSelectAddress.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumnAddressForUserAssigned});
-            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
-            this.gridView1.Name = "gridView1";
-            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.gridView1.OptionsView.ShowAutoFilterRow = true;
-            this.gridView1.OptionsView.ShowColumnHeaders = false;
-            this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.OptionsView.ShowIndicator = false;
+            this.gridViewSelectAddress.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridViewSelectAddress.Name = "gridView1";
+            this.gridViewSelectAddress.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewSelectAddress.OptionsView.ShowAutoFilterRow = true;
+            this.gridViewSelectAddress.OptionsView.ShowColumnHeaders = false;
+            this.gridViewSelectAddress.OptionsView.ShowGroupPanel = false;
+            this.gridViewSelectAddress.OptionsView.ShowIndicator = false;
             // 
             // gridControlUsersAssignedToAddress
             // 
@@ -708,7 +708,7 @@ namespace Gartetix.GartetixX.AdminTools
             ((System.ComponentModel.ISupportInitialize)(this.splitterItemOwnerViews)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEditSelectAddressForAssignedUsers.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemSelectAddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewSelectAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlUsersAssignedToAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewWatchlistAddresses)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemAddressAssignedToUsers)).EndInit();
@@ -735,13 +735,11 @@ namespace Gartetix.GartetixX.AdminTools
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupOwnership;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemUsersOwnership;
         private DevExpress.XtraLayout.SplitterItem splitterItemNotificationsOwners;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingSID;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSystemSetting;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewUsersInGroup;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUserInGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnReminderStatusGroupName;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnReminderStatusSID;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingGroupName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumnNotificationSettingSID;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUserInGroupIsActive;
         private DevExpress.XtraBars.BarButtonItem barButtonItemShowOnlyAssignedAddress;
         private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEditUsers;
@@ -770,7 +768,7 @@ namespace Gartetix.GartetixX.AdminTools
         private DevExpress.XtraGrid.GridControl gridControlUsersAssignedToAddress;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewWatchlistAddresses;
         private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEditSelectAddressForAssignedUsers;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSelectAddress;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemSelectAddress;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemAddressAssignedToUsers;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnAssignedUserName;
