@@ -1,37 +1,21 @@
-using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
-using Gartetix.GartetixX.Controls;
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.IO.DataExport;
-using Gartetix.GartetixX.IO.DataImport;
-using Gartetix.GartetixX.IO.FileEventCommands;
 using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.LicenceX;
 using Gartetix.GartetixX.Localization;
 using Gartetix.GartetixX.Message;
 using Gartetix.GartetixX.Notify;
-using Gartetix.GartetixX.tools;
-using Gartetix.GartetixX.Tools.Tools.Controls;
-using Gartetix.GartetixX.tools.Worker;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Gartetix.GartetixX.Tools.Tools.Tools;
-using Gartetix.GartetixX.Resources;
 
 namespace Gartetix.GartetixX.AdminTools
 {
