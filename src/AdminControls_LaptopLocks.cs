@@ -252,10 +252,10 @@ namespace Gartetix.GartetixX.AdminTools
 
             SetMobileModeControls();
 
-            int lItemCout = _locksTable.Count;
+            int lItemCount = _locksTable.Count;
             // The count is checkouts, not locks. One Guid holding a project lock and two folder
             // locks counts as 1.
-            barStaticItemCheckOutCount.Caption = $"{ProLocalization.resMan.GetString("CurrentCheckOuts")}: {lItemCout}";
+            barStaticItemCheckOutCount.Caption = $"{ProLocalization.resMan.GetString("CurrentCheckOuts")}: {lItemCount}";
 
             gridControlLocks.BeginUpdate();
             // Resetting to null before assigning the new list forces the grid to rebind rather
@@ -263,7 +263,7 @@ namespace Gartetix.GartetixX.AdminTools
             gridControlLocks.DataSource = null;
             gridControlLocks.DataSource = _locksTable;
             // The lock grid is disabled when there is nothing to show.
-            gridControlLocks.Enabled = lItemCout > 0;
+            gridControlLocks.Enabled = lItemCount > 0;
             gridControlLocks.EndUpdate();
             _updating = false;
         }
