@@ -279,11 +279,11 @@ namespace Gartetix.GartetixX.AdminTools
             FillControls();
         }
 
-        private void RemoveLocks(CurrentUserEnvironment aEnvironment, LaptopLockModel lLockModel)
+        private void RemoveLocks(CurrentUserEnvironment aEnvironment, LaptopLockModel aLockModel)
         {
-            if (lLockModel != null && 
+            if (aLockModel != null && 
                 MessageDialog.Show(string.Format(ProLocalization.resMan.GetString("WarningRemovingLocksFrom"), 
-                    lLockModel.CheckOutDataAsString), 
+                    aLockModel.CheckOutDataAsString), 
                     ProLocalization.resMan.GetString("Warning"), MessageBoxButtons.YesNo, MessageDialogIcon.Attention) == DialogResult.Yes)
             {
                 // Reset before the task runs, so any path that does not reach the success line
@@ -299,7 +299,7 @@ namespace Gartetix.GartetixX.AdminTools
                     // happens.
                     Task.Run(() =>
                     {
-                        RemoveLocksTask(aEnvironment, lLockModel, lContext);
+                        RemoveLocksTask(aEnvironment, aLockModel, lContext);
                     }).Wait();
                 }
 
@@ -312,7 +312,7 @@ namespace Gartetix.GartetixX.AdminTools
                     if (MessageDialog.Show(string.Format(ProLocalization.resManError.GetString("Error_RemovingLocks")),
                         ProLocalization.resManError.GetString("Error"), MessageBoxButtons.RetryCancel, MessageDialogIcon.Error) == DialogResult.Retry)
                     {
-                        RemoveLocks(aEnvironment, lLockModel);
+                        RemoveLocks(aEnvironment, aLockModel);
                     }
                 }
                 else
