@@ -1,37 +1,21 @@
-using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
-using Gartetix.GartetixX.Controls;
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.IO.DataExport;
-using Gartetix.GartetixX.IO.DataImport;
-using Gartetix.GartetixX.IO.FileEventCommands;
 using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.LicenceX;
 using Gartetix.GartetixX.Localization;
 using Gartetix.GartetixX.Message;
 using Gartetix.GartetixX.Notify;
-using Gartetix.GartetixX.tools;
-using Gartetix.GartetixX.Tools.Tools.Controls;
-using Gartetix.GartetixX.tools.Worker;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Gartetix.GartetixX.Tools.Tools.Tools;
-using Gartetix.GartetixX.Resources;
 
 namespace Gartetix.GartetixX.AdminTools
 {
@@ -268,10 +252,10 @@ namespace Gartetix.GartetixX.AdminTools
 
             SetMobileModeControls();
 
-            int lItemCout = _locksTable.Count;
+            int lItemCount = _locksTable.Count;
             // The count is checkouts, not locks. One Guid holding a project lock and two folder
             // locks counts as 1.
-            barStaticItemCheckOutCount.Caption = $"{ProLocalization.resMan.GetString("CurrentCheckOuts")}: {lItemCout}";
+            barStaticItemCheckOutCount.Caption = $"{ProLocalization.resMan.GetString("CurrentCheckOuts")}: {lItemCount}";
 
             gridControlLocks.BeginUpdate();
             // Resetting to null before assigning the new list forces the grid to rebind rather
@@ -279,7 +263,7 @@ namespace Gartetix.GartetixX.AdminTools
             gridControlLocks.DataSource = null;
             gridControlLocks.DataSource = _locksTable;
             // The lock grid is disabled when there is nothing to show.
-            gridControlLocks.Enabled = lItemCout > 0;
+            gridControlLocks.Enabled = lItemCount > 0;
             gridControlLocks.EndUpdate();
             _updating = false;
         }
@@ -295,11 +279,11 @@ namespace Gartetix.GartetixX.AdminTools
             FillControls();
         }
 
-        private void RemoveLocks(CurrentUserEnvironment aEnvironment, LaptopLockModel lLockModel)
+        private void RemoveLocks(CurrentUserEnvironment aEnvironment, LaptopLockModel aLockModel)
         {
-            if (lLockModel != null && 
+            if (aLockModel != null && 
                 MessageDialog.Show(string.Format(ProLocalization.resMan.GetString("WarningRemovingLocksFrom"), 
-                    lLockModel.CheckOutDataAsString), 
+                    aLockModel.CheckOutDataAsString), 
                     ProLocalization.resMan.GetString("Warning"), MessageBoxButtons.YesNo, MessageDialogIcon.Attention) == DialogResult.Yes)
             {
                 // Reset before the task runs, so any path that does not reach the success line
@@ -315,7 +299,7 @@ namespace Gartetix.GartetixX.AdminTools
                     // happens.
                     Task.Run(() =>
                     {
-                        RemoveLocksTask(aEnvironment, lLockModel, lContext);
+                        RemoveLocksTask(aEnvironment, aLockModel, lContext);
                     }).Wait();
                 }
 
@@ -328,7 +312,7 @@ namespace Gartetix.GartetixX.AdminTools
                     if (MessageDialog.Show(string.Format(ProLocalization.resManError.GetString("Error_RemovingLocks")),
                         ProLocalization.resManError.GetString("Error"), MessageBoxButtons.RetryCancel, MessageDialogIcon.Error) == DialogResult.Retry)
                     {
-                        RemoveLocks(aEnvironment, lLockModel);
+                        RemoveLocks(aEnvironment, aLockModel);
                     }
                 }
                 else
