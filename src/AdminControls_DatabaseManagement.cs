@@ -1,8 +1,6 @@
-using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Microsoft.Data.SqlClient;
 using System;
-using System.ComponentModel;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
@@ -10,14 +8,10 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Gartetix.GartetixX.Coop;
-using Gartetix.GartetixX.Constants;
 using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Data.XController;
 using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.Resources;
 using Gartetix.GartetixX.Tools;
 using Gartetix.GartetixX.Localization;
 
