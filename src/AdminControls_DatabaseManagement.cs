@@ -1013,7 +1013,7 @@ namespace Gartetix.GartetixX.AdminTools
                     {
                         // Only a file named GartetixX.sdf, compared case-insensitively, is
                         // accepted. Its directory becomes the path.
-                        if (Path.GetFileName(databaseFileDialog.FileName.ToLower()) == "GartetixX.sdf".ToLower())
+                        if (Path.GetFileName(databaseFileDialog.FileName.ToLower()) == CurrentState.SdfFileName.ToLower())
                         {
                             _fileDatabasePath = Path.GetDirectoryName(databaseFileDialog.FileName);
                             FillControls();
@@ -1026,7 +1026,7 @@ namespace Gartetix.GartetixX.AdminTools
                         }
                         else
                         {
-                            MessageDialog.Show($"{string.Format(ProLocalization.resMan.GetString("SdfDatabaseNameNotMatching"), databaseFileDialog.FileName, "GartetixX.sdf")}",
+                            MessageDialog.Show($"{string.Format(ProLocalization.resMan.GetString("SdfDatabaseNameNotMatching"), databaseFileDialog.FileName, CurrentState.SdfFileName)}",
                                 $"{ProLocalization.resMan.GetString("SQLCompactEdition")}", MessageBoxButtons.OK, MessageDialogIcon.Information);
                         }
                     }
@@ -1288,7 +1288,7 @@ namespace Gartetix.GartetixX.AdminTools
         private void CleanDatabaseTask(CurrentUserEnvironment aEnvironment, Entities aContext)
         {
             // The orphan routine is chosen by Coop's database type value.
-            if (Coop.Coop.Instance.GartetixXDatabaseType == 6)
+            if (Coop.Coop.Instance.GartetixXDatabaseType == Coop.Coop.GartetixDatabases.SqlCE4)
             {
                 XControllerCleanDatabase.DeleteOrphans_SQLCE(aEnvironment, true, aContext);
             }
