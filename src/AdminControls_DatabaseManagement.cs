@@ -105,7 +105,6 @@ namespace Gartetix.GartetixX.AdminTools
             this.ribbonPageDatabaseManagement.Text = ProLocalization.resMan.GetString("DatabaseManagement");
             this.ribbonPageGroupDatabaseManagement.Text = ProLocalization.resMan.GetString("Database");
             this.barButtonItemChangeDatabaseType.Caption = ProLocalization.resMan.GetString("DatabaseType");
-            this.barButtonItemChangeDatabaseType.Caption = ProLocalization.resMan.GetString("DatabaseType");
             this.barButtonItemTestDbConnection.Caption = ProLocalization.resMan.GetString("TestConnection");
             this.barButtonItemMsSql.Caption = ProLocalization.resMan.GetString("MicrosoftSQLServer");
             this.barButtonItemSqlCe.Caption = ProLocalization.resMan.GetString("SQLCompactEdition");
