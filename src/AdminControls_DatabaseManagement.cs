@@ -393,20 +393,19 @@ namespace Gartetix.GartetixX.AdminTools
         }
 
         /// <summary>
-        /// Several locals read as "editable" but are assigned to ReadOnly, so true locks the
-        /// editors and false unlocks them. While a connection is being edited the editors open and
-        /// the save/discard group shows; otherwise they are locked.
+        /// While a connection is being edited the editors open and the save/discard group shows;
+        /// otherwise they are locked.
         /// </summary>
         private void SetVisibility()
         {
             bool lMs = false;
             bool lCe = false;
-            bool lEdit = false;
+            bool lShowDatabaseActions = false;
             bool lSave = false;
-            LayoutVisibility lSqlVisibilty = LayoutVisibility.Never;
+            LayoutVisibility lSqlVisibility = LayoutVisibility.Never;
             LayoutVisibility lCeVisibility = LayoutVisibility.Never;
-            bool lEditDbPath = false;
-            bool lEditDbConnection = false;
+            bool lDbPathReadOnly = false;
+            bool lDbConnectionReadOnly = false;
 
             switch (_serverType)
             {
@@ -414,7 +413,7 @@ namespace Gartetix.GartetixX.AdminTools
                     break;
                 case ServerType.MicrosoftSqlServer:
                     lMs = true;
-                    lSqlVisibilty = LayoutVisibility.Always;
+                    lSqlVisibility = LayoutVisibility.Always;
                     break;
                 case ServerType.SqlCompactEdition:
                     lCe = true;
@@ -429,38 +428,38 @@ namespace Gartetix.GartetixX.AdminTools
             if (_connectionIsBeingEdited)
             {
                 lSave = true;
-                lEditDbPath = false;
-                lEditDbConnection = false;
+                lDbPathReadOnly = false;
+                lDbConnectionReadOnly = false;
             }
             else
             {
-                lEditDbPath = true;
-                lEditDbConnection = true;
+                lDbPathReadOnly = true;
+                lDbConnectionReadOnly = true;
             }
             // Clean-up is hidden during first-time setup and while editing.
             if (_firstTimeSetup || _connectionIsBeingEdited)
             {
-                lEdit = false;
+                lShowDatabaseActions = false;
             }
             else
             {
-                lEdit = true;
+                lShowDatabaseActions = true;
             }
 
             this.ribbonPageGroupMsSql.Visible = lMs;
             this.ribbonPageGroupSqlCe.Visible = lCe;
 
             this.ribbonPageGroupData.Visible = lSave;
-            this.ribbonPageGroupDatabaseActions.Visible = lEdit;
+            this.ribbonPageGroupDatabaseActions.Visible = lShowDatabaseActions;
 
-            this.layoutControlGroupMsSql.Visibility = lSqlVisibilty;
+            this.layoutControlGroupMsSql.Visibility = lSqlVisibility;
             this.layoutControlGroupSqlCe.Visibility = lCeVisibility;
 
-            this.textEditSqlCeDatabasePath.Properties.ReadOnly = lEditDbPath;
-            this.textEditMsSqlServer.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlDatabase.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlUser.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlPassword.Properties.ReadOnly = lEditDbConnection;
+            this.textEditSqlCeDatabasePath.Properties.ReadOnly = lDbPathReadOnly;
+            this.textEditMsSqlServer.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlDatabase.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlUser.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlPassword.Properties.ReadOnly = lDbConnectionReadOnly;
         }
 
         /// <summary>
