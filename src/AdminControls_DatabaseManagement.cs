@@ -258,15 +258,15 @@ namespace Gartetix.GartetixX.AdminTools
                             using (StreamReader lStreamReader = File.OpenText(lIniPath))
                             {
                                 string lLine = string.Empty;
-                                string lString = string.Empty;
+                                string lEncryptedConnectionString = string.Empty;
 
                                 // Lines are joined with no separator, so ciphertext wrapped over
                                 // several lines decrypts as one string.
                                 while ((lLine = lStreamReader.ReadLine()) != null)
                                 {
-                                    lString += lLine;
+                                    lEncryptedConnectionString += lLine;
                                 }
-                                _sqlConnectionstring = DataStore.CleanMsSqlConnectionString(StringCipher.Decrypt(lString, CryptoTools.GetConnectionStringPassPhrase()));
+                                _sqlConnectionstring = DataStore.CleanMsSqlConnectionString(StringCipher.Decrypt(lEncryptedConnectionString, CryptoTools.GetConnectionStringPassPhrase()));
                             }
                         }
                         break;
@@ -1137,7 +1137,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             bool lResult = true;
 
-            var lServerSetup = new SqlConnectionStringBuilder()
+            var lConnectionString = new SqlConnectionStringBuilder()
             {
                 DataSource = aConnectionInfo.Item1,
                 InitialCatalog = aConnectionInfo.Item2,
@@ -1146,9 +1146,9 @@ namespace Gartetix.GartetixX.AdminTools
                 ConnectTimeout = 30,
             }.ConnectionString;
 
-            if (!DataStore.CheckSqlServerVersion(lServerSetup, out Tuple<string, string> aVersion, false))
+            if (!DataStore.CheckSqlServerVersion(lConnectionString, out Tuple<string, string> lVersion, false))
             {
-                MessageDialog.Show($"{ProLocalization.resMan.GetString("Notice_DatabaseVersionNotCompatible")} ({aVersion.Item1})",
+                MessageDialog.Show($"{ProLocalization.resMan.GetString("Notice_DatabaseVersionNotCompatible")} ({lVersion.Item1})",
                     $"{ProLocalization.resMan.GetString("DatabaseConnection")}", MessageBoxButtons.OK, MessageDialogIcon.Error);
                 lResult = false;
             }
