@@ -1,8 +1,6 @@
-using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Microsoft.Data.SqlClient;
 using System;
-using System.ComponentModel;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
@@ -10,14 +8,10 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Gartetix.GartetixX.Coop;
-using Gartetix.GartetixX.Constants;
 using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Data.XController;
 using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.Resources;
 using Gartetix.GartetixX.Tools;
 using Gartetix.GartetixX.Localization;
 
@@ -110,7 +104,6 @@ namespace Gartetix.GartetixX.AdminTools
         {
             this.ribbonPageDatabaseManagement.Text = ProLocalization.resMan.GetString("DatabaseManagement");
             this.ribbonPageGroupDatabaseManagement.Text = ProLocalization.resMan.GetString("Database");
-            this.barButtonItemChangeDatabaseType.Caption = ProLocalization.resMan.GetString("DatabaseType");
             this.barButtonItemChangeDatabaseType.Caption = ProLocalization.resMan.GetString("DatabaseType");
             this.barButtonItemTestDbConnection.Caption = ProLocalization.resMan.GetString("TestConnection");
             this.barButtonItemMsSql.Caption = ProLocalization.resMan.GetString("MicrosoftSQLServer");
@@ -265,15 +258,15 @@ namespace Gartetix.GartetixX.AdminTools
                             using (StreamReader lStreamReader = File.OpenText(lIniPath))
                             {
                                 string lLine = string.Empty;
-                                string lString = string.Empty;
+                                string lEncryptedConnectionString = string.Empty;
 
                                 // Lines are joined with no separator, so ciphertext wrapped over
                                 // several lines decrypts as one string.
                                 while ((lLine = lStreamReader.ReadLine()) != null)
                                 {
-                                    lString += lLine;
+                                    lEncryptedConnectionString += lLine;
                                 }
-                                _sqlConnectionstring = DataStore.CleanMsSqlConnectionString(StringCipher.Decrypt(lString, CryptoTools.GetConnectionStringPassPhrase()));
+                                _sqlConnectionstring = DataStore.CleanMsSqlConnectionString(StringCipher.Decrypt(lEncryptedConnectionString, CryptoTools.GetConnectionStringPassPhrase()));
                             }
                         }
                         break;
@@ -400,20 +393,19 @@ namespace Gartetix.GartetixX.AdminTools
         }
 
         /// <summary>
-        /// Several locals read as "editable" but are assigned to ReadOnly, so true locks the
-        /// editors and false unlocks them. While a connection is being edited the editors open and
-        /// the save/discard group shows; otherwise they are locked.
+        /// While a connection is being edited the editors open and the save/discard group shows;
+        /// otherwise they are locked.
         /// </summary>
         private void SetVisibility()
         {
             bool lMs = false;
             bool lCe = false;
-            bool lEdit = false;
+            bool lShowDatabaseActions = false;
             bool lSave = false;
-            LayoutVisibility lSqlVisibilty = LayoutVisibility.Never;
+            LayoutVisibility lSqlVisibility = LayoutVisibility.Never;
             LayoutVisibility lCeVisibility = LayoutVisibility.Never;
-            bool lEditDbPath = false;
-            bool lEditDbConnection = false;
+            bool lDbPathReadOnly = false;
+            bool lDbConnectionReadOnly = false;
 
             switch (_serverType)
             {
@@ -421,7 +413,7 @@ namespace Gartetix.GartetixX.AdminTools
                     break;
                 case ServerType.MicrosoftSqlServer:
                     lMs = true;
-                    lSqlVisibilty = LayoutVisibility.Always;
+                    lSqlVisibility = LayoutVisibility.Always;
                     break;
                 case ServerType.SqlCompactEdition:
                     lCe = true;
@@ -436,38 +428,38 @@ namespace Gartetix.GartetixX.AdminTools
             if (_connectionIsBeingEdited)
             {
                 lSave = true;
-                lEditDbPath = false;
-                lEditDbConnection = false;
+                lDbPathReadOnly = false;
+                lDbConnectionReadOnly = false;
             }
             else
             {
-                lEditDbPath = true;
-                lEditDbConnection = true;
+                lDbPathReadOnly = true;
+                lDbConnectionReadOnly = true;
             }
             // Clean-up is hidden during first-time setup and while editing.
             if (_firstTimeSetup || _connectionIsBeingEdited)
             {
-                lEdit = false;
+                lShowDatabaseActions = false;
             }
             else
             {
-                lEdit = true;
+                lShowDatabaseActions = true;
             }
 
             this.ribbonPageGroupMsSql.Visible = lMs;
             this.ribbonPageGroupSqlCe.Visible = lCe;
 
             this.ribbonPageGroupData.Visible = lSave;
-            this.ribbonPageGroupDatabaseActions.Visible = lEdit;
+            this.ribbonPageGroupDatabaseActions.Visible = lShowDatabaseActions;
 
-            this.layoutControlGroupMsSql.Visibility = lSqlVisibilty;
+            this.layoutControlGroupMsSql.Visibility = lSqlVisibility;
             this.layoutControlGroupSqlCe.Visibility = lCeVisibility;
 
-            this.textEditSqlCeDatabasePath.Properties.ReadOnly = lEditDbPath;
-            this.textEditMsSqlServer.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlDatabase.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlUser.Properties.ReadOnly = lEditDbConnection;
-            this.textEditMsSqlPassword.Properties.ReadOnly = lEditDbConnection;
+            this.textEditSqlCeDatabasePath.Properties.ReadOnly = lDbPathReadOnly;
+            this.textEditMsSqlServer.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlDatabase.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlUser.Properties.ReadOnly = lDbConnectionReadOnly;
+            this.textEditMsSqlPassword.Properties.ReadOnly = lDbConnectionReadOnly;
         }
 
         /// <summary>
@@ -1019,7 +1011,7 @@ namespace Gartetix.GartetixX.AdminTools
                     {
                         // Only a file named GartetixX.sdf, compared case-insensitively, is
                         // accepted. Its directory becomes the path.
-                        if (Path.GetFileName(databaseFileDialog.FileName.ToLower()) == "GartetixX.sdf".ToLower())
+                        if (Path.GetFileName(databaseFileDialog.FileName.ToLower()) == CurrentState.SdfFileName.ToLower())
                         {
                             _fileDatabasePath = Path.GetDirectoryName(databaseFileDialog.FileName);
                             FillControls();
@@ -1032,7 +1024,7 @@ namespace Gartetix.GartetixX.AdminTools
                         }
                         else
                         {
-                            MessageDialog.Show($"{string.Format(ProLocalization.resMan.GetString("SdfDatabaseNameNotMatching"), databaseFileDialog.FileName, "GartetixX.sdf")}",
+                            MessageDialog.Show($"{string.Format(ProLocalization.resMan.GetString("SdfDatabaseNameNotMatching"), databaseFileDialog.FileName, CurrentState.SdfFileName)}",
                                 $"{ProLocalization.resMan.GetString("SQLCompactEdition")}", MessageBoxButtons.OK, MessageDialogIcon.Information);
                         }
                     }
@@ -1145,7 +1137,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             bool lResult = true;
 
-            var lServerSetup = new SqlConnectionStringBuilder()
+            var lConnectionString = new SqlConnectionStringBuilder()
             {
                 DataSource = aConnectionInfo.Item1,
                 InitialCatalog = aConnectionInfo.Item2,
@@ -1154,9 +1146,9 @@ namespace Gartetix.GartetixX.AdminTools
                 ConnectTimeout = 30,
             }.ConnectionString;
 
-            if (!DataStore.CheckSqlServerVersion(lServerSetup, out Tuple<string, string> aVersion, false))
+            if (!DataStore.CheckSqlServerVersion(lConnectionString, out Tuple<string, string> lVersion, false))
             {
-                MessageDialog.Show($"{ProLocalization.resMan.GetString("Notice_DatabaseVersionNotCompatible")} ({aVersion.Item1})",
+                MessageDialog.Show($"{ProLocalization.resMan.GetString("Notice_DatabaseVersionNotCompatible")} ({lVersion.Item1})",
                     $"{ProLocalization.resMan.GetString("DatabaseConnection")}", MessageBoxButtons.OK, MessageDialogIcon.Error);
                 lResult = false;
             }
@@ -1294,7 +1286,7 @@ namespace Gartetix.GartetixX.AdminTools
         private void CleanDatabaseTask(CurrentUserEnvironment aEnvironment, Entities aContext)
         {
             // The orphan routine is chosen by Coop's database type value.
-            if (Coop.Coop.Instance.GartetixXDatabaseType == 6)
+            if (Coop.Coop.Instance.GartetixXDatabaseType == Coop.Coop.GartetixDatabases.SqlCE4)
             {
                 XControllerCleanDatabase.DeleteOrphans_SQLCE(aEnvironment, true, aContext);
             }
