@@ -82,9 +82,3 @@ namespace DevExpress.XtraCharts
 		public void EndInit() { }
 	}
 }
-
-namespace DevExpress.XtraCharts.Native
-{
-	// Imported by the support dialog; nothing of it is used.
-	internal static class NamespaceMarker { }
-}
