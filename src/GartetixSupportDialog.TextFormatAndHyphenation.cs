@@ -442,7 +442,7 @@ namespace Gartetix.GartetixX.AdminTools
 
                     // The check is logged under the ReportCollectionSetting/Update module even
                     // though it changes nothing.
-                    WorkLogger.Instance.Log(RightsManager.UserEnvironment, ent, WorkLogModule.ReportCollectionSetting, WorkLogMethod.Update, string.Format("SupportTool: CheckKeys"));
+                    WorkLogger.Instance.Log(RightsManager.UserEnvironment, ent, WorkLogModule.ReportCollectionSetting, WorkLogMethod.Update, "SupportTool: CheckKeys");
                 }
 
                 string message = string.Empty;
@@ -469,7 +469,7 @@ namespace Gartetix.GartetixX.AdminTools
             }
             catch (Exception ex)
             {
-                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, string.Format("Error during CheckKeys."), ex);
+                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, "Error during CheckKeys.", ex);
             }
         }
         #endregion 

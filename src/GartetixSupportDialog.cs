@@ -458,7 +458,7 @@ namespace Gartetix.GartetixX.AdminTools
                                 {
                                     if (DateTime.Compare(lChangeDateTime, lDateTime) >= 0)
                                     {
-                                        KeyValuePair<string, string[]> lNewKVPair = new KeyValuePair<string, string[]>(lResourceObject.Key.ToString(), new string[5]);
+                                        KeyValuePair<string, string[]> lNewKVPair = new KeyValuePair<string, string[]>(lResourceObject.Key, new string[5]);
                                         lNewKVPair.Value[0] = ProLocalization.resMan.GetString(lResourceObject.Key, lCultureInfos[0]);
                                         // German, Italian and French stay empty when they match
                                         // the English text, so in the export only real
@@ -481,7 +481,7 @@ namespace Gartetix.GartetixX.AdminTools
                                 {
                                     if (DateTime.Compare(lChangeDateTime, lDateTime) >= 0)
                                     {
-                                        KeyValuePair<string, string[]> lNewKVPair = new KeyValuePair<string, string[]>(lResourceObject.Key.ToString(), new string[5]);
+                                        KeyValuePair<string, string[]> lNewKVPair = new KeyValuePair<string, string[]>(lResourceObject.Key, new string[5]);
                                         lNewKVPair.Value[0] = ProLocalization.resManError.GetString(lResourceObject.Key, lCultureInfos[0]);
                                         lNewKVPair.Value[1] = ProLocalization.resManError.GetString(lResourceObject.Key, lCultureInfos[1]) != lNewKVPair.Value[0] ? ProLocalization.resManError.GetString(lResourceObject.Key, lCultureInfos[1]) : String.Empty;
                                         lNewKVPair.Value[2] = ProLocalization.resManError.GetString(lResourceObject.Key, lCultureInfos[2]) != lNewKVPair.Value[0] ? ProLocalization.resManError.GetString(lResourceObject.Key, lCultureInfos[2]) : String.Empty;
@@ -552,7 +552,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             // The constructor of LocalizationExport does the whole export; the instance is not
             // used afterwards.
-            LocalizationExport localizationExport = new LocalizationExport(aResourceDictionary, aName);
+            new LocalizationExport(aResourceDictionary, aName);
         }
 
         private void gridLookUpEditViewTableUpgradeKey_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
