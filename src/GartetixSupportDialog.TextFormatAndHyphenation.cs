@@ -424,7 +424,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             try
             {
-                bool milestone1Is = false;
+                bool milestone1Found = false;
                 List<TableUpgrade> tableUpgrades = new List<TableUpgrade>();
 
                 using (Entities ent = CurrentState.GetDefaultEntities())
@@ -437,7 +437,7 @@ namespace Gartetix.GartetixX.AdminTools
                         // Only the first "milestone_1" entry is removed, so the dumped list leaves
                         // it out once.
                         tableUpgrades.Remove(tableUpgrades.First(s => s.TableUpgradeKey == "milestone_1"));
-                        milestone1Is = true;
+                        milestone1Found = true;
                     }
 
                     // The check is logged under the ReportCollectionSetting/Update module even
@@ -446,7 +446,7 @@ namespace Gartetix.GartetixX.AdminTools
                 }
 
                 string message = string.Empty;
-                if (milestone1Is)
+                if (milestone1Found)
                 {
                     ErrorLogger.StaticLogger.Log(ErrorLogLevel.Info, "SupportTool: CheckKeys", "Milestone One found.", null);
                     message = "Support_MilestoneOneFound";
