@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Gartetix.GartetixX.Libraries;
 using Gartetix.GartetixX.Data;
 using Gartetix.GartetixX.Log;
 using Gartetix.GartetixX.Localization;
-using DevExpress.XtraCharts.Native;
 using Gartetix.GartetixX.Message;
 using System.Threading.Tasks;
 using DevExpress.XtraRichEdit.API.Native;
 using Gartetix.GartetixX.Printing;
 using DevExpress.XtraRichEdit;
 using System.Data.Entity;
-using DevExpress.Pdf.Native;
-using Gartetix.GartetixX.Notify;
 using Gartetix.GartetixX.DataIO;
 using Gartetix.GartetixX.Controls;
 
@@ -428,7 +424,7 @@ namespace Gartetix.GartetixX.AdminTools
         {
             try
             {
-                bool milestone1Is = false;
+                bool milestone1Found = false;
                 List<TableUpgrade> tableUpgrades = new List<TableUpgrade>();
 
                 using (Entities ent = CurrentState.GetDefaultEntities())
@@ -441,16 +437,16 @@ namespace Gartetix.GartetixX.AdminTools
                         // Only the first "milestone_1" entry is removed, so the dumped list leaves
                         // it out once.
                         tableUpgrades.Remove(tableUpgrades.First(s => s.TableUpgradeKey == "milestone_1"));
-                        milestone1Is = true;
+                        milestone1Found = true;
                     }
 
                     // The check is logged under the ReportCollectionSetting/Update module even
                     // though it changes nothing.
-                    WorkLogger.Instance.Log(RightsManager.UserEnvironment, ent, WorkLogModule.ReportCollectionSetting, WorkLogMethod.Update, string.Format("SupportTool: CheckKeys"));
+                    WorkLogger.Instance.Log(RightsManager.UserEnvironment, ent, WorkLogModule.ReportCollectionSetting, WorkLogMethod.Update, "SupportTool: CheckKeys");
                 }
 
                 string message = string.Empty;
-                if (milestone1Is)
+                if (milestone1Found)
                 {
                     ErrorLogger.StaticLogger.Log(ErrorLogLevel.Info, "SupportTool: CheckKeys", "Milestone One found.", null);
                     message = "Support_MilestoneOneFound";
@@ -473,7 +469,7 @@ namespace Gartetix.GartetixX.AdminTools
             }
             catch (Exception ex)
             {
-                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, string.Format("Error during CheckKeys."), ex);
+                ErrorLogger.StaticLogger.Log(ErrorLogLevel.Error, this, "Error during CheckKeys.", ex);
             }
         }
         #endregion 
