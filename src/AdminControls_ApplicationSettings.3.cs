@@ -1,37 +1,16 @@
-using System.Data;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
-using Gartetix.Controls.AdminToolsControls;
-using Gartetix.GartetixX.Configuration;
-using Gartetix.GartetixX.Configuration.Templates;
-using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Localization;
-using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.SearchBot;
 using GartetixXCoop;
 
 namespace Gartetix.GartetixX.AdminTools
 {
     using System;
-    using System.Data;
     using System.Data.Common;
     using System.Drawing;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using Configuration;
-    using Configuration.CaseNoticeCard;
-    using Configuration.PrimarySearcheGroup;
-    using Configuration.Templates;
     using Data;
-    using DataIO;
     using Localization;
     using Log;
     using Message;
-    using Printing;
     using SearchBot;
 
     /// <summary> Control Class for Administration Tool. </summary>

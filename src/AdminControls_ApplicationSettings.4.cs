@@ -1,28 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.Data;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Data.Cache;
 using Gartetix.GartetixX.Localization;
-using Gartetix.GartetixX.DataIO;
 using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.Caches;
-using Gartetix.GartetixX.Log;
-using Gartetix.GartetixX.Mig;
-
-using DevExpress.XtraLayout;
-using Gartetix.GartetixX.Hosting;
-using Gartetix.GartetixX.ProJobManager;
-
-
 
 namespace Gartetix.GartetixX.AdminTools
 {

@@ -3,8 +3,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 using Gartetix.GartetixX.Localization;
 using Gartetix.GartetixX.LicenceUi;

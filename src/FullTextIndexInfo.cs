@@ -1,6 +1,3 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
-
 namespace Gartetix.GartetixX.AdminTools
 {
     /// <summary>
