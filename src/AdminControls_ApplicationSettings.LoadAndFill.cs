@@ -33,12 +33,12 @@ namespace Gartetix.GartetixX.AdminTools
                     // create new setting
                     XControllerSave.SaveSetting_AbsenceNotification(RightsManager.UserEnvironment, _absenceNotifiyMinutes, context);
                 }
-                Setting absLuiOnFailedLoginSetting = context.Settings.FirstOrDefault(s => s.SettingCategory == "Users"
+                Setting aLicenceUsageMessageSetting = context.Settings.FirstOrDefault(s => s.SettingCategory == "Users"
                                                                                  && s.SettingGroup == "Workflow"
                                                                                  && s.SettingName == "LicenceUsageMessageUponFailedLogin");
                 // bool.TryParse sets the out field to false on failure, so a malformed value is
                 // rewritten as false rather than left as it was.
-                if (absLuiOnFailedLoginSetting == null || (absLuiOnFailedLoginSetting != null && !bool.TryParse(absLuiOnFailedLoginSetting.Value, out _licenceUsageMessage)))
+                if (aLicenceUsageMessageSetting == null || (aLicenceUsageMessageSetting != null && !bool.TryParse(aLicenceUsageMessageSetting.Value, out _licenceUsageMessage)))
                 {
                     // create new setting
                     XControllerSave.SaveSetting_LicenceUsageMessageUponFailedLogin(RightsManager.UserEnvironment, _licenceUsageMessage, context);
@@ -76,7 +76,7 @@ namespace Gartetix.GartetixX.AdminTools
 
 
                 // Protocol Storage
-                bool aIsMissingImageQualitySetting = true; // default
+                bool aIsMissingPrintStoreSetting = true; // default
                 Setting aPrintStoreSetting = context.Settings.FirstOrDefault(s => s.SettingCategory == "Database"
                                                                                  && s.SettingGroup == "Storing"
                                                                                  && s.SettingName == "StorePrintsSetting");
@@ -86,7 +86,7 @@ namespace Gartetix.GartetixX.AdminTools
                 if (aPrintStoreSetting != null && Enum.TryParse(aPrintStoreSetting.Value, out _printStoreSetting))
                 {
                     // OK neue Einstellung vorhanden
-                    aIsMissingImageQualitySetting = false;
+                    aIsMissingPrintStoreSetting = false;
                 }
                 else
                 {
@@ -99,12 +99,12 @@ namespace Gartetix.GartetixX.AdminTools
                         _printStoreSetting = rCreatePdfSet ? PrintStoreSetting.StorePdf : PrintStoreSetting.None;
                         // The converted value is still written as the new-style setting, so later
                         // loads read the new-style setting directly.
-                        aIsMissingImageQualitySetting = true;
+                        aIsMissingPrintStoreSetting = true;
                     }
                 }
-                // Despite its name, this flag tracks the print-store setting. True means the
-                // new-style entry is missing or unparsable and must be created now.
-                if (aIsMissingImageQualitySetting)
+                // True means the new-style print-store entry is missing or unparsable and must
+                // be created now.
+                if (aIsMissingPrintStoreSetting)
                 {
                     // create new setting
                     XControllerSave.SaveSetting_StorePrints(RightsManager.UserEnvironment, _printStoreSetting, context);
@@ -187,7 +187,7 @@ namespace Gartetix.GartetixX.AdminTools
                 _databaseIsMsSql = context.Database.Connection.GetType() == typeof(SqlConnection);
 
                 if(_databaseIsMsSql)
-                    _primarySearchLanguage = GetFullTextIndexLanguageInfoAsync(context);
+                    _primarySearchLanguage = GetFullTextIndexLanguageInfo(context);
 
                 LoadAndApplyMIGSettings(context);
             }
@@ -195,10 +195,10 @@ namespace Gartetix.GartetixX.AdminTools
 
 
         /// <summary>
-        /// Runs synchronously despite its name. A failed query is logged and swallowed, so the
-        /// caller always gets a language, with German as the fallback.
+        /// A failed query is logged and swallowed, so the caller always gets a language, with
+        /// German as the fallback.
         /// </summary>
-        private PrintLanguage GetFullTextIndexLanguageInfoAsync(Entities aContext)
+        private PrintLanguage GetFullTextIndexLanguageInfo(Entities aContext)
         {
             List<FullTextIndexInfo> rIndexInfos = new List<FullTextIndexInfo>();
 
