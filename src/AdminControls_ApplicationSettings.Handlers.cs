@@ -201,17 +201,17 @@ namespace Gartetix.GartetixX.AdminTools
 
         private void barButtonItemStorePrintByPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreToFile);
+            this.SaveSetting_StorePrints(PrintStoreSetting.StorePdf);
         }
 
         private void barButtonItemStoreOnlyToDb_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreToDB);
+            this.SaveSetting_StorePrints(PrintStoreSetting.DoNotStorePdf);
         }
 
         private void barButtonItemStoreNone_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreNone);
+            this.SaveSetting_StorePrints(PrintStoreSetting.None);
         }
 
         private void dropDownButtonImageQuality_Click(object sender, EventArgs e)
@@ -221,7 +221,7 @@ namespace Gartetix.GartetixX.AdminTools
 
         private void barButtonItemImageQuality_Min_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_ImageQuality(ImageQualitySetting.Mininum);
+            this.SaveSetting_ImageQuality(ImageQualitySetting.Min);
         }
 
         private void barButtonItemImageQuality_Low_ItemClick(object sender, ItemClickEventArgs e)

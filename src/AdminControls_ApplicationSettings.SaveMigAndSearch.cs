@@ -35,13 +35,13 @@ namespace Gartetix.GartetixX.AdminTools
                 string lDialogText = string.Empty;
                 switch (_printStoreSetting)
                 {
-                    case Data.PrintStoreSetting.OnlyReports:
+                    case Data.PrintStoreSetting.StorePdf:
                         lDialogText = ProLocalization.resMan.GetString("Notice_DeactivateStoreReportPdfPrintsInDatabase");
                         break;
-                    case Data.PrintStoreSetting.AllPrints:
+                    case Data.PrintStoreSetting.DoNotStorePdf:
                         lDialogText = ProLocalization.resMan.GetString("Notice_DeactivateStoreAllPrintsInDatabase");
                         break;
-                    case Data.PrintStoreSetting.Disabled:
+                    case Data.PrintStoreSetting.None:
                     default:
                         break;
                 }
@@ -58,13 +58,13 @@ namespace Gartetix.GartetixX.AdminTools
                 {
                     switch (aValue)
                     {
-                        case Data.PrintStoreSetting.OnlyReports:
+                        case Data.PrintStoreSetting.StorePdf:
                             lDialogText = ProLocalization.resMan.GetString("Notice_ActivateStoreReportPdfPrintsInDatabase");
                             break;
-                        case Data.PrintStoreSetting.AllPrints:
+                        case Data.PrintStoreSetting.DoNotStorePdf:
                             lDialogText = ProLocalization.resMan.GetString("Notice_ActivateStoreAllPrintsInDatabase");
                             break;
-                        case Data.PrintStoreSetting.Disabled:
+                        case Data.PrintStoreSetting.None:
                         default:
                             break;
                     }

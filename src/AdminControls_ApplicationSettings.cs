@@ -15,7 +15,7 @@ public partial class AdminControls_ApplicationSettings : DevExpress.XtraEditors.
     /// <summary>
     /// This value stays in effect until LoadData replaces it.
     /// </summary>
-    private ImageQualitySetting _imageQualitySettingValue = ImageQualitySetting.Middle;
+    private ImageQualitySetting _imageQualitySettingValue = ImageQualitySetting.Medium;
     private bool       _licenceUsageMessage;
     private int        _currentMaxAttachmentSize;
     private bool       _attachmentsSettingValue;
