@@ -3,8 +3,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 using Gartetix.GartetixX.Localization;
 using Gartetix.GartetixX.LicenceUi;
@@ -17,7 +15,7 @@ public partial class AdminControls_ApplicationSettings : DevExpress.XtraEditors.
     /// <summary>
     /// This value stays in effect until LoadData replaces it.
     /// </summary>
-    private ImageQualitySetting _imageQualitySettingValue = ImageQualitySetting.Middle;
+    private ImageQualitySetting _imageQualitySettingValue = ImageQualitySetting.Medium;
     private bool       _licenceUsageMessage;
     private int        _currentMaxAttachmentSize;
     private bool       _attachmentsSettingValue;

@@ -1,37 +1,16 @@
-using System.Data;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
-using Gartetix.Controls.AdminToolsControls;
-using Gartetix.GartetixX.Configuration;
-using Gartetix.GartetixX.Configuration.Templates;
-using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Localization;
-using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.SearchBot;
 using GartetixXCoop;
 
 namespace Gartetix.GartetixX.AdminTools
 {
     using System;
-    using System.Data;
     using System.Data.Common;
     using System.Drawing;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using Configuration;
-    using Configuration.CaseNoticeCard;
-    using Configuration.PrimarySearcheGroup;
-    using Configuration.Templates;
     using Data;
-    using DataIO;
     using Localization;
     using Log;
     using Message;
-    using Printing;
     using SearchBot;
 
     /// <summary> Control Class for Administration Tool. </summary>
@@ -56,13 +35,13 @@ namespace Gartetix.GartetixX.AdminTools
                 string lDialogText = string.Empty;
                 switch (_printStoreSetting)
                 {
-                    case Data.PrintStoreSetting.OnlyReports:
+                    case Data.PrintStoreSetting.StorePdf:
                         lDialogText = ProLocalization.resMan.GetString("Notice_DeactivateStoreReportPdfPrintsInDatabase");
                         break;
-                    case Data.PrintStoreSetting.AllPrints:
+                    case Data.PrintStoreSetting.DoNotStorePdf:
                         lDialogText = ProLocalization.resMan.GetString("Notice_DeactivateStoreAllPrintsInDatabase");
                         break;
-                    case Data.PrintStoreSetting.Disabled:
+                    case Data.PrintStoreSetting.None:
                     default:
                         break;
                 }
@@ -79,13 +58,13 @@ namespace Gartetix.GartetixX.AdminTools
                 {
                     switch (aValue)
                     {
-                        case Data.PrintStoreSetting.OnlyReports:
+                        case Data.PrintStoreSetting.StorePdf:
                             lDialogText = ProLocalization.resMan.GetString("Notice_ActivateStoreReportPdfPrintsInDatabase");
                             break;
-                        case Data.PrintStoreSetting.AllPrints:
+                        case Data.PrintStoreSetting.DoNotStorePdf:
                             lDialogText = ProLocalization.resMan.GetString("Notice_ActivateStoreAllPrintsInDatabase");
                             break;
-                        case Data.PrintStoreSetting.Disabled:
+                        case Data.PrintStoreSetting.None:
                         default:
                             break;
                     }

@@ -1,28 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.Data;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using Gartetix.GartetixX.Data;
-using Gartetix.GartetixX.Data.Cache;
 using Gartetix.GartetixX.Localization;
-using Gartetix.GartetixX.DataIO;
 using Gartetix.GartetixX.Crypto;
 using Gartetix.GartetixX.Message;
-using Gartetix.GartetixX.Caches;
-using Gartetix.GartetixX.Log;
-using Gartetix.GartetixX.Mig;
-
-using DevExpress.XtraLayout;
-using Gartetix.GartetixX.Hosting;
-using Gartetix.GartetixX.ProJobManager;
-
-
 
 namespace Gartetix.GartetixX.AdminTools
 {
@@ -216,17 +201,17 @@ namespace Gartetix.GartetixX.AdminTools
 
         private void barButtonItemStorePrintByPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreToFile);
+            this.SaveSetting_StorePrints(PrintStoreSetting.StorePdf);
         }
 
         private void barButtonItemStoreOnlyToDb_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreToDB);
+            this.SaveSetting_StorePrints(PrintStoreSetting.DoNotStorePdf);
         }
 
         private void barButtonItemStoreNone_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_StorePrints(PrintStoreSetting.StoreNone);
+            this.SaveSetting_StorePrints(PrintStoreSetting.None);
         }
 
         private void dropDownButtonImageQuality_Click(object sender, EventArgs e)
@@ -236,7 +221,7 @@ namespace Gartetix.GartetixX.AdminTools
 
         private void barButtonItemImageQuality_Min_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.SaveSetting_ImageQuality(ImageQualitySetting.Mininum);
+            this.SaveSetting_ImageQuality(ImageQualitySetting.Min);
         }
 
         private void barButtonItemImageQuality_Low_ItemClick(object sender, ItemClickEventArgs e)
