@@ -98,7 +98,7 @@ namespace Gartetix.Tests
 				Assert.Equal(LayoutVisibility.Always, Field<LayoutControlItem>(lPage, "layoutControlItemReportStoreSetting").Visibility);
 				using (new Dialogs(DialogResult.Yes))
 					Field<BarItem>(lPage, "barButtonItemStoreOnlyToDb").PerformClick();
-				Assert.Equal(PrintStoreSetting.AllPrints, Enum.Parse(typeof(PrintStoreSetting), Value(lDatabase, "StorePrintsSetting")));
+				Assert.Equal(PrintStoreSetting.DoNotStorePdf, Enum.Parse(typeof(PrintStoreSetting), Value(lDatabase, "StorePrintsSetting")));
 			}
 		}
 

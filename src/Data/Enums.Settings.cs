@@ -1,6 +1,6 @@
 namespace Gartetix.GartetixX.Data
 {
-	/// <summary>How prints are kept; stored by name. The files name each meaning three ways.</summary>
+	/// <summary>How prints are kept; stored by name, and a stored value reads back under any of its names.</summary>
 	public enum PrintStoreSetting
 	{
 		None,
